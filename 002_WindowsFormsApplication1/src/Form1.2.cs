@@ -112,6 +112,7 @@ namespace WindowsFormsApplication1
 
         private void order_flush_Click(object sender, EventArgs e)
         {
+            this.order_flush(this.m_order_date.ToString("yyyy-MM-dd"));
         }
       
         private void order_grid_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -164,35 +165,35 @@ namespace WindowsFormsApplication1
             // The shared player holds one sound at a time, so a new alert replaces one still
             // playing. Load reads the file synchronously from a path relative to the working
             // directory and throws if it is absent.
-            player.SoundLocation = "locale\\confirmreach.wav";
+            player.SoundLocation = "locale/confirmreach.wav";
             player.Load();
             player.Play();
         }
 
         private void play_error()
         {
-            player.SoundLocation = "locale\\error.wav";
+            player.SoundLocation = "locale/error.wav";
             player.Load();
             player.Play();
         }
 
         private void play_new()
         {
-            player.SoundLocation = "locale\\sound.wav";
+            player.SoundLocation = "locale/sound.wav";
             player.Load();
             player.Play();
         }
 
         private void play_qishou()
         {
-            player.SoundLocation = "locale\\qishou.wav";
+            player.SoundLocation = "locale/qishou.wav";
             player.Load();
             player.Play();
         }
 
         private void play_urge()
         {
-            player.SoundLocation = "locale\\urge.wav";
+            player.SoundLocation = "locale/urge.wav";
             player.Load();
             player.Play();
         }
@@ -265,6 +266,7 @@ namespace WindowsFormsApplication1
         {
             if (e.RowIndex == -1) return;
             string category_id = product_grid.Rows[e.RowIndex].Cells["id"].Value.ToString();
+            this.product_label.Tag = category_id;
             Product.Product sample = new Product.Product();
             // The panel is rebuilt from scratch on each click: one fixed column of product width
             // plus 15, and one row per product of product height. The sample product only supplies

@@ -32,6 +32,7 @@ namespace WindowsFormsApplication1
             {
                 Environment.Exit(0);
             }
+            this.login_win();
         }
 
         private async Task dowork()

@@ -34,7 +34,7 @@ namespace WindowsFormsApplication1
     public Hujiao m_hujiao;
     public Dictionary<string, List<Product.Product>> m_product = new Dictionary<string, List<Product.Product>>();
     public Dictionary<string, string> m_product_string = new Dictionary<string, string>();
-    public string m_thumb = "locale\\thumb.png";
+    public string m_thumb = "locale/thumb.png";
 
     public bool m_auto_jiedan;
     private DateTime m_order_date = DateTime.Now;
@@ -259,6 +259,7 @@ namespace WindowsFormsApplication1
         // m_initing is cleared only after the session login completes, so the polling loop in
         // Form1_Load never runs with a session that has not logged in.
         await login_se();
+        await flush_huizong();
         m_initing = false;
         return;
       }
@@ -269,11 +270,11 @@ namespace WindowsFormsApplication1
         {
           SqliteHelper.set_param("username", "");
           SqliteHelper.set_param("passwd", "");
-          Settings settings = new Settings(this);
+          Setting settings = new Setting(this);
           switch (settings.ShowDialog())
           {
             case DialogResult.OK:
-              settings.setdata();
+              settings.save_config();
               this.init();
               return;
           }
@@ -855,8 +856,8 @@ namespace WindowsFormsApplication1
     }
     /// <summary>
     /// Category items are fetched one request at a time and cached by category id before
-    /// flush_product_comp runs, because that method reads only from the cache. Dictionary.Add
-    /// throws if the id is already present.
+    /// flush_product_comp runs, because that method reads only from the cache. A second run
+    /// replaces the cached lists.
     /// </summary>
     private async Task flush_product()
     {
@@ -870,7 +871,7 @@ namespace WindowsFormsApplication1
           {
             string id = (string)rep["cat"][i]["id"];
             string cat_string = await request.get_cat_spu(m_username, m_passwd, id);
-            this.m_product_string.Add(id, cat_string);
+            this.m_product_string[id] = cat_string;
           }
         }
         this.flush_product_comp(rep["cat"].ToString());
@@ -894,7 +895,7 @@ namespace WindowsFormsApplication1
       Console.WriteLine("aaa");
       // The handler is called explicitly as well, because assigning SelectedIndex raises
       // SelectedIndexChanged only when the index actually changes.
-      this.qs_search_com.SelectedIndex = 1;
+      this.qs_search_com.SelectedIndex = 0;
       this.qs_search_com_SelectedIndexChanged(null, null);
     }
     /// <summary>
@@ -998,7 +999,7 @@ namespace WindowsFormsApplication1
                 }
               }
 
-              if ((int)this.qs_search_com.SelectedIndex == 0 && auto_send)
+              if ((int)this.qs_search_com.SelectedIndex == 0 && m_auto_jiedan)
               {
                 Console.WriteLine("批量订单");
 
@@ -1008,12 +1009,12 @@ namespace WindowsFormsApplication1
                 foreach (JObject jobject in arr)
                 {
                   Console.WriteLine("开始调度");
-                  JObject o = (JObject)(await request.curr_order2(this.m_username, this.m_passwd, this.m_se.pid, (string)jobject["id"]));
+                  JObject o = (JObject)(await request.curr_order2(this.m_username, this.m_passwd, this.m_se.m_pid, (string)jobject["id"]));
                   Console.WriteLine("结束调度");
                   if ((string)o["resultCode"] == "1")
                   {
 
-                    await m_se.handle_new_order();
+                    await m_se.new_order();
                     await comp1(o, "0");
 
                     // Each order is dropped by id only after curr_order2 and comp1 succeed, so a
@@ -1088,7 +1089,7 @@ namespace WindowsFormsApplication1
                 this.comp(JArray.Parse(cat_string), curr_num);
                 rep = (JObject)null;
               }
-              this.flush_product_comp((string)cat);
+              this.flush_product_comp(cat.ToString());
 
               product_rep = (JObject)null;
             }
@@ -1109,10 +1110,10 @@ namespace WindowsFormsApplication1
         }
         else
         {
-          Thread.Sleep(this.m_jiange);
+          await TaskEx.Delay(this.m_jiange);
           continue;
         }
-        Thread.Sleep(this.m_jiange);
+        await TaskEx.Delay(this.m_jiange);
       }
     }
     /// <summary>
@@ -1127,6 +1128,9 @@ namespace WindowsFormsApplication1
       this.order_grid.Columns[0].Width = 60;
       this.order_grid.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable;
       this.order_grid.AlternatingRowsDefaultCellStyle.BackColor = Color.LemonChiffon;
+      // tc_add writes the order details in the box's own font and colour.
+      this.m_default_font = this.order_tc.Font;
+      this.m_default_color = this.order_tc.ForeColor;
     }
 
     /// <summary>
@@ -1135,6 +1139,8 @@ namespace WindowsFormsApplication1
     /// </summary>
     private void flush_product_comp(string cat_string)
     {
+      this.m_product.Clear();
+      this.product_dt.Clear();
       DataRow row = this.product_dt.NewRow();
       DataTable dataTable = this.product_dt.Clone();
       List<Product.Product> products1 = new List<Product.Product>();
@@ -1236,7 +1242,7 @@ namespace WindowsFormsApplication1
     /// <summary>
     /// Every int.Parse throws if its stored setting is missing or not a number. no_print is
     /// compared as a string, so only "1" disables printing. lunxun is the poll interval passed to
-    /// Thread.Sleep in milliseconds.
+    /// TaskEx.Delay in milliseconds.
     /// </summary>
     private void load_config()
     {

@@ -1,5 +1,6 @@
 using Newtonsoft.Json.Linq;
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
@@ -32,6 +33,29 @@ namespace WindowsFormsApplication1
         public string m_huizong_date1;
         public string m_huizong_date2;
         public string sname;
+
+        // 速派帮 tickets (printerAsync): sections of guide codes, each printed at its station.
+        public string m_print_time, m_print_title;
+        public string m_qiantai_ck, m_qiantai_printer, m_qiantai_xinghao;
+        public string m_chu1_ck, m_chu1_printer, m_chu1_xinghao;
+        public string m_chu2_ck, m_chu2_printer, m_chu2_xinghao;
+        public int m_qiantai_num, m_chu1_num, m_chu2_num;
+        private List<string> m_lian;
+        private List<KeyValuePair<string, List<string>>> m_sections;
+
+        public Printer(List<string> lian)
+        {
+            m_lian = lian;
+            m_sections = new List<KeyValuePair<string, List<string>>>();
+        }
+
+        /// <summary>
+        /// A section of the ticket; its first code is the fixed entry and is not printed.
+        /// </summary>
+        public void add(string name, List<string> codes)
+        {
+            m_sections.Add(new KeyValuePair<string, List<string>>(name, codes));
+        }
 
         public Printer(Form1 parent, string print_name, string geshi, int paper_width_mm, bool print_shouru)
         {
@@ -122,6 +146,10 @@ namespace WindowsFormsApplication1
             else if (m_geshi == "qishou")
             {
                 qishou(e.Graphics);
+            }
+            else if (m_geshi == "daoyin")
+            {
+                daoyin(e.Graphics);
             }
         }
 
@@ -375,6 +403,23 @@ namespace WindowsFormsApplication1
             m_g.Dispose();
         }
 
+        /// <summary>
+        /// One section of a 速派帮 ticket: title, section, time and its codes.
+        /// </summary>
+        private void daoyin(Graphics g)
+        {
+            m_g = g;
+            pr_string(m_data["title"].ToString(), fRemark, "^");
+            pr_string(m_data["name"].ToString(), fShou, "^");
+            pr_string(m_data["time"].ToString(), fBody, "^");
+            pr_line(fBody);
+            foreach (JToken code in (JArray)m_data["codes"])
+                pr_string(code.ToString(), fQingdan, "<");
+            pr_line(fBody);
+            pr_string(m_data["lian"].ToString(), fBody, "^");
+            m_g.Dispose();
+        }
+
         // 转换日期格式
         private string tm2date(string tm)
         {
@@ -557,7 +602,33 @@ namespace WindowsFormsApplication1
         /// </summary>
         public void print()
         {
-            m_pd.Print();
+            if (m_sections == null)
+            {
+                m_pd.Print();
+                return;
+            }
+            // 签购单 and 前台专用 print at the front desk, 厨1/厨2 at their kitchens.
+            foreach (KeyValuePair<string, List<string>> section in m_sections)
+            {
+                string ck = m_qiantai_ck, printer = m_qiantai_printer, xinghao = m_qiantai_xinghao;
+                int num = m_qiantai_num;
+                if (section.Key.StartsWith("厨1"))
+                {
+                    ck = m_chu1_ck; printer = m_chu1_printer; xinghao = m_chu1_xinghao; num = m_chu1_num;
+                }
+                else if (section.Key.StartsWith("厨2"))
+                {
+                    ck = m_chu2_ck; printer = m_chu2_printer; xinghao = m_chu2_xinghao; num = m_chu2_num;
+                }
+                if (ck != "1")
+                    continue;
+                for (int i = 0; i < num; i++)
+                {
+                    Printer p = new Printer(m_parent, printer, "daoyin", int.Parse(xinghao), false);
+                    p.m_data = new JObject { { "title", m_print_title }, { "name", section.Key }, { "time", m_print_time }, { "lian", string.Join(" ", m_lian) }, { "codes", new JArray(section.Value.Skip(1)) } };
+                    p.print();
+                }
+            }
         }
     }
 }

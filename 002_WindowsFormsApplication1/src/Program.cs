@@ -27,6 +27,7 @@ namespace WindowsFormsApplication1
             }
 
 
+            LogHelper.SetConfig();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new Form1());

@@ -202,6 +202,25 @@ namespace WindowsFormsApplication1
             url = string.Format(url, this.m_pid, group_id);
             return await this.GetStringAsync(url);
         }
+        /// <summary>
+        /// The products of one category, or the delisted ones without cat_id.
+        /// </summary>
+        public async Task<string> request_string(string username, string passwd, string cat_id = null)
+        {
+            await this.login(username, passwd);
+            if (cat_id != null)
+                return await this.get_product_group(cat_id);
+            string url = "http://www.deliveryhub.example/agents/team/teamedittime.php?partner_id={0}&action=4";
+            url = string.Format(url, this.m_pid);
+            return await this.GetStringAsync(url);
+        }
+        // 待接单数
+        public async Task<string> take_hongdian(string num)
+        {
+            string url = "http://www.deliveryhub.example/m/molie/take_hongdian.php?partner_id={0}&num={1}";
+            url = string.Format(url, this.m_pid, num);
+            return await this.GetStringAsync(url);
+        }
         public async Task<string> new_qishou()
         {
             string url = "http://www.deliveryhub.example/m/molie/getpordernum_hjqs.php?partner_id={0}&action=getNew";

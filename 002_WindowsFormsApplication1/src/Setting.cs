@@ -30,6 +30,10 @@ namespace WindowsFormsApplication1
                 chu2_xinghao_combo.Items.Add(x);
             }
         }
+        public Setting(Form1 parent) : this()
+        {
+            m_parent = parent;
+        }
         /// <summary>
         /// Shop name shown in the header and written into every test print.
         /// </summary>
@@ -108,7 +112,7 @@ namespace WindowsFormsApplication1
         /// Writes every key on each OK, with checkboxes stored as "1" or "0". The username is
         /// display-only and never written back.
         /// </summary>
-        private void save_config()
+        public void save_config()
         {
             SqliteHelper.set_param("lunxun", st_lunxun_tr.Value.ToString());
             SqliteHelper.set_param("auto_run", st_auto_run_ck.Checked == true ? "1" : "0");
@@ -270,7 +274,7 @@ namespace WindowsFormsApplication1
                 string shortcutPath = System.IO.Path.Combine(directory, string.Format("{0}.lnk", shortcutName));
                 // CreateShortcut opens an existing .lnk at that path or starts a new one; nothing
                 // is written until Save.
-                IWshRuntimeLibrary.WshShell shell = (IWshRuntimeLibrary.WshShell)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("72C24DD5-D70A-438B-8A42-98424B88AFB8")));
+                IWshRuntimeLibrary.WshShell shell = new IWshRuntimeLibrary.WshShellClass();
                 IWshRuntimeLibrary.IWshShortcut shortcut = (IWshRuntimeLibrary.IWshShortcut)shell.CreateShortcut(shortcutPath);
 
                 shortcut.TargetPath = targetPath;

@@ -350,6 +350,35 @@ namespace WindowsFormsApplication1
             }
         }
         /// <summary>
+        /// The pending count of the last poll, or null when there is none.
+        /// </summary>
+        public static string get_hongdian()
+        {
+            string num = get_param("hongdian");
+            return num == "" || num == "0" ? null : num;
+        }
+        /// <summary>
+        /// The pending count not yet handed to the platform, or null.
+        /// </summary>
+        public static string get_hongdian_for_upload()
+        {
+            string num = get_param("hongdian_upload");
+            return num == "" ? null : num;
+        }
+        public static void delete_hongdian_for_upload(string num)
+        {
+            using (SQLiteConnection conn = new SQLiteConnection(conn_string))
+            {
+                using (SQLiteCommand cmd = new SQLiteCommand(conn))
+                {
+                    cmd.Connection.Open();
+                    cmd.CommandText = "delete from t_param where name='hongdian_upload' and value=@value";
+                    cmd.Parameters.AddWithValue("value", num);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+        /// <summary>
         /// Returns one column, oid, highest first. The numeric order follows from the column
         /// affinity.
         /// </summary>
