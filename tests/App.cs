@@ -107,7 +107,7 @@ namespace Tests
         {
             Form found = null;
             wait(() => (found = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == type && f.Visible)) != null, seconds);
-            Assert.True(found != null, type + " not shown");
+            Assert.True(found != null, type + " not shown; open: " + ui(() => string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "+" : "-")))));
             return found;
         }
 
@@ -161,19 +161,22 @@ namespace Tests
         }
 
         /// <summary>
-        /// The text of the first PDF printed after start that holds every word.
+        /// The texts of the PDFs printed since start that hold every word.
         /// </summary>
+        public List<string> pdfs(DateTime start, params string[] words)
+        {
+            if (!Directory.Exists(pdf_dir)) return new List<string>();
+            return Directory.GetFiles(pdf_dir, "*.pdf").Where(f => File.GetLastWriteTime(f) >= start.AddSeconds(-1))
+                .Select(pdftotext).Where(t => words.All(w => t.Contains(w))).ToList();
+        }
+
         public string wait_pdf(DateTime start, int seconds, params string[] words)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (DateTime.Now < end)
             {
-                if (Directory.Exists(pdf_dir))
-                    foreach (string f in Directory.GetFiles(pdf_dir, "*.pdf").Where(f => File.GetLastWriteTime(f) >= start.AddSeconds(-1)))
-                    {
-                        string txt = pdftotext(f);
-                        if (words.All(w => txt.Contains(w))) return txt;
-                    }
+                string found = pdfs(start, words).FirstOrDefault();
+                if (found != null) return found;
                 Thread.Sleep(500);
             }
             return null;

@@ -90,7 +90,7 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// Fills the address box: item 0 is the empty choice, then the stored addresses.
+        /// Fills the address box and selects item 0, the empty choice; the stored addresses follow.
         /// </summary>
         private void comp(JArray rideList)
         {
@@ -100,6 +100,7 @@ namespace WindowsFormsApplication1
             {
                 qs_search_com.Items.Add(new AddrItem(jt["customer_name"].ToString(), jt["customer_phone"].ToString(), jt["address_short"].ToString() + jt["address_detail"].ToString()));
             }
+            qs_search_com.SelectedIndex = 0;
         }
 
         /// <summary>

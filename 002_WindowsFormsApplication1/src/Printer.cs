@@ -209,7 +209,6 @@ namespace WindowsFormsApplication1
             m_y += 10;
             pr_string(DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"), fBody, x0, false);
 
-            m_g.Dispose();
         }
 
         /// <summary>
@@ -251,7 +250,6 @@ namespace WindowsFormsApplication1
                 pr_string("[满赠]", fBody, x0, true);
                 pr_string(m_data["mz_info"].ToString(), fQingdan, x0, true);
             }
-            m_g.Dispose();
         }
 
         private void chu2(Graphics g)
@@ -400,7 +398,6 @@ namespace WindowsFormsApplication1
             if (hj.Length == 11) hj = string.Format("{0}*****{1}", hj.Substring(0, 3), hj.Substring(8, 3));
             pr_string(hj, fPhone, "^");
             pr_string(m_data["ex_name"].ToString(), fPhone, "^");
-            m_g.Dispose();
         }
 
         /// <summary>
@@ -417,7 +414,6 @@ namespace WindowsFormsApplication1
                 pr_string(code.ToString(), fQingdan, "<");
             pr_line(fBody);
             pr_string(m_data["lian"].ToString(), fBody, "^");
-            m_g.Dispose();
         }
 
         // 转换日期格式
@@ -487,7 +483,6 @@ namespace WindowsFormsApplication1
             // Quick-call slips stop after the footer and print no customer details.
             if (is_quick)
             {
-                m_g.Dispose();
                 return;
             }
             pr_line(fBody);
@@ -511,7 +506,6 @@ namespace WindowsFormsApplication1
             pr_string(string.Format("{0}", _name), fPhone, "^");
             pr_string(string.Format("{0}", _mobile), fPhone, "^");
             pr_string(string.Format("{0}", _address), fPhone, "^");
-            m_g.Dispose();
         }
 
         /// <summary>
