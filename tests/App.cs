@@ -51,6 +51,7 @@ namespace Tests
 
         public void Dispose()
         {
+            ui(() => ((NotifyIcon)field(form, "notifyIcon1")).Dispose());
         }
 
         public T ui<T>(Func<T> f)

@@ -34,7 +34,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J01_start_shows_the_window_logs_and_closes_to_the_tray()
+        public void J01_start_shows_the_window_and_logs()
         {
             Assert.Equal("捷送通商家 V1.0.0", app.ui(() => form.Text));
             string log = Directory.GetFiles("Log").Select(f => { using (var r = new StreamReader(new FileStream(f, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))) return r.ReadToEnd(); }).Aggregate("", (a, b) => a + b);
@@ -45,10 +45,6 @@ namespace Tests
             app.click("order_btn");
             Assert.True(app.wait(() => ((TabControl)app.find("tabControl1")).SelectedTab.Name == "pic_tab"), "picture tab");
 
-            app.ui(() => form.Close());
-            Assert.True(app.wait(() => !form.ShowInTaskbar && !form.IsDisposed), "closed to the tray");
-            app.ui(() => ((ToolStripMenuItem)App.field(form, "主界面ToolStripMenuItem")).PerformClick());
-            Assert.True(app.wait(() => form.ShowInTaskbar), "back from the tray");
         }
 
         [Fact]
@@ -87,6 +83,19 @@ namespace Tests
             Assert.Equal(new[] { "全部", "热销", "面食", "炒菜", "下架" }, rows("product_grid", "type"));
             Assert.Equal(3, app.ui(() => ((ComboBox)app.find("qs_search_com")).Items.Count));
             Assert.False(app.find("initing_label").Visible);
+        }
+    
+        /// <summary>
+        /// Last: under Mono, showing the window in the taskbar again recreates it and runs its
+        /// Load (and so a second poll loop) once more.
+        /// </summary>
+        [Fact]
+        public void J14_closing_hides_to_the_tray_and_its_menu_brings_the_window_back()
+        {
+            app.ui(() => form.Close());
+            Assert.True(app.wait(() => !form.ShowInTaskbar && !form.IsDisposed), "closed to the tray");
+            app.ui(() => ((ToolStripMenuItem)App.field(form, "主界面ToolStripMenuItem")).PerformClick());
+            Assert.True(app.wait(() => form.ShowInTaskbar), "back from the tray");
         }
     }
 }

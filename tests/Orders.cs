@@ -78,15 +78,16 @@ namespace Tests
                 ["oid"] = "300106", ["id"] = "W9001", ["merchant_print_title"] = "速派帮-商家小票", ["sold_time"] = today + " 12:00",
                 ["daoyin"] = JArray.Parse("[{'lian':'商家联','onPrint':'签购单','orderee_code_1':'A101','orderee_code_2':'B202','orderee_code_3':'C303','orderee_code_4':'0'}]")
             });
+            App.add_order(new JObject { ["oid"] = "300116" });
             DateTime start = DateTime.Now;
             set_auto_jiedan(true);
             try
             {
-                Assert.True(app.wait(() => (string)App.order("300106")["status"] == "confirmed" && (string)App.order("300105")["status"] == "confirmed", 60), "taken");
+                Assert.True(app.wait(() => (string)App.order("300106")["status"] == "confirmed" && (string)App.order("300116")["status"] == "confirmed", 60), "taken");
                 Assert.True(app.wait(() => rows("order_grid", "oid").Contains("300106")));
                 Assert.NotNull(app.wait_pdf(start, 60, "速派帮-商家小票", "签购单", "A101"));
                 Assert.NotNull(app.wait_pdf(start, 60, "厨1专用", "C303"));
-                Assert.NotNull(app.wait_pdf(start, 60, "#05", "炸酱面"));
+                Assert.NotNull(app.wait_pdf(start, 60, "#16", "炸酱面"));
                 Assert.True(app.wait(() => app.find("daijie_label").Text == "0"));
             }
             finally

@@ -151,14 +151,14 @@ namespace Product
 
         private void Prop_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing only hides the dialog so the instance and its snapshots survive for reuse.
-            e.Cancel = true;
-            this.Visible = false;
+            // Closing the modal dialog only hides it, so the instance and its snapshots survive for
+            // reuse. It is not cancelled and hidden by hand: under Mono a modal dialog ended by
+            // hiding leaves its owner disabled.
         }
 
         private void cancel_btn_Click(object sender, EventArgs e)
         {
-            this.Visible = false;
+            this.DialogResult = DialogResult.Cancel;
         }
 
         private void ok_btn_Click(object sender, EventArgs e)
@@ -253,7 +253,7 @@ namespace Product
 
                 // Reached only when every call succeeded, so on failure the dialog stays open with
                 // its edits.
-                this.Visible = false;
+                this.DialogResult = DialogResult.OK;
                 MessageBox.Show("修改成功，请刷新");
             }
             catch (Exception ex)
