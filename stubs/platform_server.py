@@ -5,7 +5,8 @@ the update host and the thumbnail host, none of which can be reached here.
 One HTTP server on 127.0.0.1, used by the program as its HTTP proxy (http_proxy), so the URLs in
 the code stay as they are. It keeps the platform's state in memory, seeded from platform.json, and
 computes every answer from it. /_admin/... adds a new order or an urge/delivered event while it
-runs and shows the state (for tests and tries).
+runs, shows the state, or makes the platform unreachable (503) for some seconds (for tests and
+tries).
 
     python3 stubs/platform_server.py [--port 8765] [--data stubs/platform.json]
 """
@@ -293,7 +294,12 @@ class Handler(BaseHTTPRequestHandler):
         if body:
             q.update({k: v[0] for k, v in parse_qs(body.decode("utf-8"), keep_blank_values=True).items()})
         with LOCK:
-            if u.path == "/_admin/order":
+            if u.path == "/_admin/down":
+                S["down_until"] = time.time() + float(q.get("seconds", "5"))
+                res = {"res": "1"}
+            elif time.time() < S.get("down_until", 0):
+                res = ("unavailable".encode(), "text/plain", 503)
+            elif u.path == "/_admin/order":
                 res = add_order(json.loads(body or b"{}"))
             elif u.path == "/_admin/event":
                 S["events"][q["type"]] += 1
@@ -305,7 +311,7 @@ class Handler(BaseHTTPRequestHandler):
         if res is None:
             self.send(404, b"not found", "text/plain")
         elif isinstance(res, tuple):
-            self.send(200, res[0], res[1])
+            self.send(res[2] if len(res) > 2 else 200, res[0], res[1])
         else:
             self.send(200, json.dumps(res, ensure_ascii=False).encode("utf-8"), "application/json; charset=utf-8")
 

@@ -85,6 +85,18 @@ namespace Tests
             Assert.False(app.find("initing_label").Visible);
         }
     
+        [Fact]
+        public void J13b_an_unreachable_platform_sets_the_alarm_until_it_answers_again()
+        {
+            if (!(bool)App.field(form, "m_is_running"))
+                app.click("run_btn");
+            show_tab("order_btn", "order_tab");
+            App.platform("/_admin/down?seconds=4", "");
+            Assert.True(app.wait(() => app.find("network_label").Text == "网络异常", 30), "alarm");
+            Assert.True(app.wait(() => app.find("network_label").Text == "网络正常", 60), "alarm cleared");
+            Assert.Equal("捷送测试小馆", app.find("name_label").Text);
+        }
+
         /// <summary>
         /// Last: under Mono, showing the window in the taskbar again recreates it and runs its
         /// Load (and so a second poll loop) once more.
@@ -94,8 +106,9 @@ namespace Tests
         {
             app.ui(() => form.Close());
             Assert.True(app.wait(() => !form.ShowInTaskbar && !form.IsDisposed), "closed to the tray");
-            app.ui(() => ((ToolStripMenuItem)App.field(form, "主界面ToolStripMenuItem")).PerformClick());
+            form.BeginInvoke((Action)(() => ((ToolStripMenuItem)App.field(form, "主界面ToolStripMenuItem")).PerformClick()));
             Assert.True(app.wait(() => form.ShowInTaskbar), "back from the tray");
+
         }
     }
 }

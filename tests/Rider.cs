@@ -43,6 +43,7 @@ namespace Tests
             if (!(bool)App.field(form, "m_is_running"))
                 app.click("run_btn");
             DateTime start = DateTime.Now;
+            show_tab("qishou_btn", "qishou_tab");
             app.click("qs_ok_btn");
             Assert.True(app.wait(() => balance() == before - 5), "paid");
             JObject call = (JObject)App.state()["orders"].Last();
@@ -53,12 +54,14 @@ namespace Tests
 
             // 快速呼叫 goes without the customer's details
             app.ui(() => { app.find("qs_username_tb").Text = ""; app.find("qs_usertel_tb").Text = ""; ((CheckBox)app.find("qs_kuaisu_ck")).Checked = true; });
+            show_tab("qishou_btn", "qishou_tab");
             app.click("qs_ok_btn");
             Assert.True(app.wait(() => balance() == before - 10), "quick call paid");
             Assert.Equal("快速呼叫", (string)App.state()["orders"].Last()["ex_name"]);
 
             // the balance is short now
             int calls = rider_calls();
+            show_tab("qishou_btn", "qishou_tab");
             app.click("qs_ok_btn");
             Assert.Equal("余额不足，登录手机版充值", app.message());
             Assert.Equal(calls + 1, rider_calls());

@@ -44,7 +44,7 @@ namespace Tests
             Assert.Equal(2, (int)App.field(form, "m_chu1_num"));
 
             // the tray menu opens the same dialog, with the saved options
-            app.ui(() => ((ToolStripMenuItem)App.field(form, "设置ToolStripMenuItem")).PerformClick());
+            form.BeginInvoke((Action)(() => ((ToolStripMenuItem)App.field(form, "设置ToolStripMenuItem")).PerformClick()));
             st = app.wait_form("Setting");
             Assert.Equal(20, app.ui(() => control<TrackBar>(st, "st_lunxun_tr").Value));
             Assert.True(app.ui(() => control<CheckBox>(st, "st_jingyin_ck").Checked));

@@ -13,11 +13,10 @@ runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tool
 log=$(mktemp)
 http_proxy="http://127.0.0.1:$port" MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x800x24" \
   mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -parallel none -verbose 2>&1 | tee "$log"
-summary=$(grep -E "Total: [0-9]+" "$log" | tail -n 1)
-total=$(echo "$summary" | sed -E 's/.*Total: ([0-9]+).*/\1/')
-failed=$(echo "$summary" | sed -E 's/.*Failed: ([0-9]+).*/\1/')
-errors=$(echo "$summary" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
-skipped=$(echo "$summary" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
-[ -n "$summary" ] || { echo "0 passed, 1 failed"; exit 1; }
-echo "$((total - failed - skipped)) passed, $((failed + errors)) failed"
-[ "$((failed + errors))" -eq 0 ] && [ "$total" -gt 0 ]
+# Counted from the runner's verbose lines: Mono may end the run while finalising the test domain,
+# before the runner's own summary.
+grep -q "Finished:    Tests" "$log" || { echo "0 passed, 1 failed"; exit 1; }
+total=$(grep -c "\[FINISHED\]" "$log")
+failed=$(grep -c "\[FAIL\]" "$log")
+echo "$((total - failed)) passed, $failed failed"
+[ "$failed" -eq 0 ] && [ "$total" -gt 0 ]
