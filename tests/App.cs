@@ -51,7 +51,8 @@ namespace Tests
 
         public void Dispose()
         {
-            ui(() => ((NotifyIcon)field(form, "notifyIcon1")).Dispose());
+            // The UI thread's message loop ends, so the runner can unload the test domain.
+            ui(() => { ((NotifyIcon)field(form, "notifyIcon1")).Dispose(); Application.ExitThread(); });
         }
 
         public T ui<T>(Func<T> f)

@@ -91,7 +91,8 @@ namespace Tests
             if (!(bool)App.field(form, "m_is_running"))
                 app.click("run_btn");
             show_tab("order_btn", "order_tab");
-            App.platform("/_admin/down?seconds=4", "");
+            // longer than the poll interval (lunxun 10 s), so a pass meets it
+            App.platform("/_admin/down?seconds=12", "");
             Assert.True(app.wait(() => app.find("network_label").Text == "网络异常", 30), "alarm");
             Assert.True(app.wait(() => app.find("network_label").Text == "网络正常", 60), "alarm cleared");
             Assert.Equal("捷送测试小馆", app.find("name_label").Text);

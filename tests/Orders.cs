@@ -64,9 +64,9 @@ namespace Tests
         {
             show_tab("order_btn", "order_tab");
             App.add_order(new JObject { ["oid"] = "300105" });
-            Assert.True(app.wait(() => app.find("daijie_label").Visible && app.find("daijie_label").Text == "1"), "badge");
+            Assert.True(app.wait(() => app.find("daijie_label").Visible && app.find("daijie_label").Text == "1", 30), "badge");
             Assert.Equal("1", SqliteHelper.get_hongdian());
-            Assert.True(app.wait(() => (string)App.state()["hongdian"] == "1"), "take_hongdian");
+            Assert.True(app.wait(() => (string)App.state()["hongdian"] == "1", 30), "take_hongdian");
         }
 
         [Fact]

@@ -39,12 +39,12 @@ namespace Tests
             show_tab("product_btn", "product_tab");
             Assert.True(app.wait(() => rows("product_grid", "num").SequenceEqual(new[] { "4", "1", "2", "1", "1" })), string.Join(",", rows("product_grid", "num")));
             Assert.Equal(new[] { "全部", "热销", "面食", "炒菜", "下架" }, rows("product_grid", "type"));
-            // a category's cards, right after its click
-            string[] titles = app.ui(() =>
-            {
-                App.call(grid("product_grid"), "OnCellClick", new DataGridViewCellEventArgs(0, 2));
-                return app.find("product_panel").Controls.Cast<Control>().Select(c => c.Controls.Find("title_label", true)[0].Text).ToArray();
-            });
+            // a category's cards, clicked right after a refresh, stay until the next one (lunxun seconds)
+            Control first = app.ui(() => app.find("product_panel").Controls[0]);
+            Assert.True(app.wait(() => app.find("product_panel").Controls[0] != first), "refresh");
+            app.ui(() => App.call(grid("product_grid"), "OnCellClick", new DataGridViewCellEventArgs(0, 2)));
+            System.Threading.Thread.Sleep(3000);
+            string[] titles = app.ui(() => app.find("product_panel").Controls.Cast<Control>().Select(c => c.Controls.Find("title_label", true)[0].Text).ToArray());
             Assert.Equal(new[] { "红烧牛肉面", "炸酱面" }, titles);
             Assert.Equal("¥14.4", label("502", "price_label"));
             Assert.Equal("¥18", label("502", "team_price_label"));

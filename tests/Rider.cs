@@ -22,9 +22,15 @@ namespace Tests
         [Fact]
         public void J11_rider_call_looks_up_addresses_checks_the_phone_and_pays_from_the_balance()
         {
+            // typed right after the tab's poll refilled the box, the lookup stays until the next pass
+            show_tab("qishou_btn", "qishou_tab");
             ComboBox search = (ComboBox)app.find("qs_search_com");
-            app.ui(() => { search.Text = "李四"; App.call(search, "OnTextUpdate", EventArgs.Empty); });
+            app.ui(() => search.Text = "-");
+            Assert.True(app.wait(() => search.Text == ""), "refill");
+            app.ui(() => { search.Text = "1360"; App.call(search, "OnTextUpdate", EventArgs.Empty); });
             Assert.True(app.wait(() => search.Items.Count == 1 && search.Items[0].ToString() == "李四(13600005678) 建设路66号3楼"), "lookup");
+            System.Threading.Thread.Sleep(2000);
+            Assert.Equal(new[] { "1360", "1" }, app.ui(() => new[] { search.Text, search.Items.Count.ToString() }));
             app.ui(() => search.SelectedIndex = 0);
             Assert.Equal("李四", app.find("qs_username_tb").Text);
             Assert.Equal("13600005678", app.find("qs_usertel_tb").Text);

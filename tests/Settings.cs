@@ -71,6 +71,7 @@ namespace Tests
         {
             app.click("about_btn");
             Form about = app.wait_form("About");
+            Assert.Equal("版本 1.0.0", app.ui(() => about.Controls["version_label"].Text));
             app.click(about.Controls["ok_btn"]);
             Assert.True(app.wait(() => !about.Visible));
         }

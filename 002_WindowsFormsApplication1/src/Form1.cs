@@ -923,7 +923,7 @@ namespace WindowsFormsApplication1
     /// <summary>
     /// Startup order: show the alarm state until a poll succeeds, load settings, then fill the
     /// product and rider data. After that the loop begins. Each pass polls only the selected tab
-    /// and then sleeps m_jiange milliseconds.
+    /// and then sleeps m_jiange seconds.
     /// </summary>
     private async void Form1_Load(object sender, EventArgs e)
     {
@@ -1110,10 +1110,10 @@ namespace WindowsFormsApplication1
         }
         else
         {
-          await TaskEx.Delay(this.m_jiange);
+          await TaskEx.Delay(this.m_jiange * 1000);
           continue;
         }
-        await TaskEx.Delay(this.m_jiange);
+        await TaskEx.Delay(this.m_jiange * 1000);
       }
     }
     /// <summary>
@@ -1241,8 +1241,8 @@ namespace WindowsFormsApplication1
     }
     /// <summary>
     /// Every int.Parse throws if its stored setting is missing or not a number. no_print is
-    /// compared as a string, so only "1" disables printing. lunxun is the poll interval passed to
-    /// TaskEx.Delay in milliseconds.
+    /// compared as a string, so only "1" disables printing. lunxun is the poll interval in
+    /// seconds.
     /// </summary>
     private void load_config()
     {
