@@ -21,6 +21,7 @@ namespace Tests
     public class App : IDisposable
     {
         public Form1 form;
+        Thread m_ui;
         public string pdf_dir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
 
         public App()
@@ -40,10 +41,10 @@ namespace Tests
                 SqliteHelper.set_param(st + "_xinghao", "80");
             }
             SqliteHelper.set_param("auto_jiedan", "0");
-            Thread t = new Thread(() => { form = new Form1(); Application.Run(form); });
-            t.SetApartmentState(ApartmentState.STA);
-            t.IsBackground = true;
-            t.Start();
+            m_ui = new Thread(() => { form = new Form1(); Application.Run(form); });
+            m_ui.SetApartmentState(ApartmentState.STA);
+            m_ui.IsBackground = true;
+            m_ui.Start();
             Form login = wait_form("Login");
             ui(() => { text(login, "username_tb", "shop1"); text(login, "passwd_tb", "pass1"); ((Button)login.Controls["login_btn"]).PerformClick(); });
             Assert.True(wait(() => !find("initing_label").Visible, 60), "start-up sync");
@@ -51,8 +52,10 @@ namespace Tests
 
         public void Dispose()
         {
-            // The UI thread's message loop ends, so the runner can unload the test domain.
+            // The UI thread's message loop ends, and the thread with it, before the runner unloads
+            // the test domain: an unload that meets it still in the loop waits forever.
             ui(() => { ((NotifyIcon)field(form, "notifyIcon1")).Dispose(); Application.ExitThread(); });
+            m_ui.Join(TimeSpan.FromSeconds(60));
         }
 
         public T ui<T>(Func<T> f)
