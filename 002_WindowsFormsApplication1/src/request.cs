@@ -6,7 +6,8 @@ using Newtonsoft.Json.Linq;
 namespace WindowsFormsApplication1
 {
     /// <summary>
-    /// Each call signs in a Session of its own with the given account and answers in an
+    /// Each call signs in a Session of its own with the given account, lets its HttpClient go
+    /// when done (an undisposed one keeps a pool-cleaning timer for good), and answers in an
     /// envelope: resultCode "1" with the data, "2" when the platform refuses the account, "3"
     /// when it cannot be reached.
     /// </summary>
@@ -18,8 +19,11 @@ namespace WindowsFormsApplication1
             try
             {
                 Session se = new Session();
-                await se.login(username, passwd);
-                rep[key] = await call(se);
+                using (se.m_hc)
+                {
+                    await se.login(username, passwd);
+                    rep[key] = await call(se);
+                }
                 rep["resultCode"] = "1";
             }
             catch (HttpRequestException ex)
@@ -71,8 +75,11 @@ namespace WindowsFormsApplication1
         public static async Task<string> get_cat_spu(string username, string passwd, string id)
         {
             Session se = new Session();
-            await se.login(username, passwd);
-            return await se.get_product_group(id);
+            using (se.m_hc)
+            {
+                await se.login(username, passwd);
+                return await se.get_product_group(id);
+            }
         }
 
         /// <summary>
@@ -103,9 +110,12 @@ namespace WindowsFormsApplication1
         public static async Task<JArray> get_daoyin(string username, string passwd, string wid, string lian)
         {
             Session se = new Session();
-            await se.login(username, passwd);
-            string url = string.Format("http://www.deliveryhub.example/m/molie/get_daoyin.php?partner_id={0}&id={1}&lian={2}", se.m_pid, wid, Uri.EscapeDataString(lian));
-            return JArray.Parse(await se.GetStringAsync(url));
+            using (se.m_hc)
+            {
+                await se.login(username, passwd);
+                string url = string.Format("http://www.deliveryhub.example/m/molie/get_daoyin.php?partner_id={0}&id={1}&lian={2}", se.m_pid, wid, Uri.EscapeDataString(lian));
+                return JArray.Parse(await se.GetStringAsync(url));
+            }
         }
 
         /// <summary>
@@ -114,9 +124,12 @@ namespace WindowsFormsApplication1
         public static async Task<int> add_todayShouru(string username, string passwd)
         {
             Session se = new Session();
-            await se.login(username, passwd);
-            string url = string.Format("http://www.deliveryhub.example/m/molie/add_today_shouru.php?partner_id={0}", se.m_pid);
-            return (int)JObject.Parse(await se.GetStringAsync(url))["num"];
+            using (se.m_hc)
+            {
+                await se.login(username, passwd);
+                string url = string.Format("http://www.deliveryhub.example/m/molie/add_today_shouru.php?partner_id={0}", se.m_pid);
+                return (int)JObject.Parse(await se.GetStringAsync(url))["num"];
+            }
         }
     }
 }
