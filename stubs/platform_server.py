@@ -294,6 +294,8 @@ class Handler(BaseHTTPRequestHandler):
         if body:
             q.update({k: v[0] for k, v in parse_qs(body.decode("utf-8"), keep_blank_values=True).items()})
         with LOCK:
+            if u.netloc == "www.shop.example" and self.headers.get("Referer"):
+                S["shop_referer"] = self.headers["Referer"]  # what the product cards send along
             if u.path == "/_admin/down":
                 S["down_until"] = time.time() + float(q.get("seconds", "5"))
                 res = {"res": "1"}

@@ -57,15 +57,22 @@ namespace Tests
             DialogResult result = DialogResult.None;
             form.BeginInvoke((Action)(() => result = new Login(form).ShowDialog()));
             Form login = app.wait_form("Login");
-            app.ui(() => App.text(login, "passwd_tb", "wrong"));
+            app.ui(() => { App.text(login, "passwd_tb", "wrong"); ((CheckBox)login.Controls["remember_ck"]).Checked = false; });
             app.click(login.Controls["login_btn"]);
             Assert.Equal("账号或密码错误", app.message());
             Assert.True(app.ui(() => login.Visible));
             app.ui(() => App.text(login, "passwd_tb", "pass1"));
             app.click(login.Controls["login_btn"]);
             Assert.True(app.wait(() => result == DialogResult.OK));
+            // without 记住密码 the window keeps its password when the settings are read again
+            Form st = settings();
+            app.click(st.Controls.Find("st_ok", true)[0]);
+            Assert.True(app.wait(() => !st.Visible));
+            System.Threading.Thread.Sleep(1000);
+            Assert.Equal("pass1", app.ui(() => (string)App.field(form, "m_passwd")));
 
             // 自动登录: the stored account signs in without a click.
+            SqliteHelper.set_param("remember", "1");
             SqliteHelper.set_param("auto_login", "1");
             result = DialogResult.None;
             form.BeginInvoke((Action)(() => result = new Login(form).ShowDialog()));
@@ -93,7 +100,17 @@ namespace Tests
             show_tab("order_btn", "order_tab");
             // longer than the poll interval (lunxun 10 s), so a pass meets it
             App.platform("/_admin/down?seconds=12", "");
-            Assert.True(app.wait(() => app.find("network_label").Text == "网络异常", 30), "alarm");
+            // the window keeps answering while the polls wait between their retries
+            bool alarm = false;
+            double slowest = 0;
+            for (DateTime end = DateTime.Now.AddSeconds(12); DateTime.Now < end; System.Threading.Thread.Sleep(100))
+            {
+                DateTime asked = DateTime.Now;
+                alarm |= app.find("network_label").Text == "网络异常";
+                slowest = Math.Max(slowest, (DateTime.Now - asked).TotalSeconds);
+            }
+            Assert.True(alarm, "alarm");
+            Assert.True(slowest < 2, "the window did not answer for " + slowest + " s");
             Assert.True(app.wait(() => app.find("network_label").Text == "网络正常", 60), "alarm cleared");
             Assert.Equal("捷送测试小馆", app.find("name_label").Text);
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
@@ -42,6 +43,15 @@ namespace Tests
             app.click("order_p_btn");
             Assert.True(app.wait(() => app.find("order_date_label").Text == DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd")));
             Assert.Contains("100201", rows("order_grid", "oid"));
+            // an order whose details are not stored yet: the one shown before is not printed for it
+            SqliteHelper.save_order((string)App.field(App.field(form, "m_se"), "m_pid"), app.find("order_date_label").Text, new List<string> { "100299" });
+            app.click("order_flush_btn");
+            Assert.True(app.wait(() => rows("order_grid", "oid").Contains("100299")));
+            cell_click("order_grid", Array.IndexOf(rows("order_grid", "oid"), "100201"));
+            cell_click("order_grid", Array.IndexOf(rows("order_grid", "oid"), "100299"));
+            Assert.Contains("稍后重试", app.find("order_tc").Text);
+            app.click("pr_curr_order_btn");
+            Assert.Equal("需先选择订单", app.message());
             app.click("order_n_btn");
             app.click("order_n_btn");
             Assert.True(app.wait(() => app.find("order_date_label").Text == today));

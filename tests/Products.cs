@@ -59,6 +59,7 @@ namespace Tests
             card_click("601", "shangxia_btn");
             Assert.Equal("下架成功", app.message());
             Assert.Equal("2", (string)product("601")["status"]);
+            Assert.DoesNotContain("pass1", (string)App.state()["shop_referer"]);
             Assert.True(app.wait(() => label("601", "state_label") == "下架"));
 
             card_click("601", "price_btn");
@@ -74,10 +75,10 @@ namespace Tests
 
             card_click("601", "desc_btn");
             Form detail = app.wait_form("Detail");
-            app.ui(() => App.text(detail, "detail_tb", "新的描述"));
+            app.ui(() => App.text(detail, "detail_tb", "新的描述&少盐+辣"));
             app.click(detail.Controls["ok_btn"]);
             Assert.Equal("修改描述成功", app.message());
-            Assert.Equal("新的描述", (string)product("601")["detail"]);
+            Assert.Equal("新的描述&少盐+辣", (string)product("601")["detail"]);
 
             // 热销 replaces 套餐: one flag kept
             Product.Product c = null;
@@ -86,6 +87,15 @@ namespace Tests
             Assert.True(app.wait(() => !((CheckBox)c.Controls.Find("is_lunch_ck", true)[0]).Checked));
             Assert.Equal("Y", (string)product("601")["index_rec"]);
             Assert.Equal("0", (string)product("601")["is_lunch"]);
+            // 热销 off and on again: the box stays ticked
+            CheckBox index_rec = app.ui(() => (CheckBox)c.Controls.Find("index_rec_ck", true)[0]);
+            form.BeginInvoke((Action)(() => index_rec.Checked = false));
+            Assert.Equal("修改成功", app.message());
+            form.BeginInvoke((Action)(() => index_rec.Checked = true));
+            Assert.Equal("修改成功", app.message());
+            System.Threading.Thread.Sleep(1000);
+            Assert.True(app.ui(() => index_rec.Checked));
+            Assert.Equal("Y", (string)product("601")["index_rec"]);
 
             card_click("601", "prop_btn");
             Form prop = app.wait_form("Prop");
@@ -107,6 +117,11 @@ namespace Tests
             Assert.Equal("修改成功，请刷新", app.message());
             Assert.Equal("0", (string)product("601")["team_prop"]);
             Assert.True(app.wait(() => label("601", "huodong_label") == ""));
+
+            // an account whose password holds & + and % signs a card in as well
+            form.BeginInvoke((Action)(() => ((Button)new Product.Product { m_username = "shop2", m_passwd = "p&ss+2%", m_id = "601", m_state = "下架" }.Controls.Find("shangxia_btn", true)[0]).PerformClick()));
+            Assert.Equal("上架成功", app.message());
+            Assert.Equal("1", (string)product("601")["status"]);
         }
     }
 }

@@ -45,7 +45,7 @@ namespace Tests
             app.click("qs_ok_btn");
             Assert.Equal("顾客电话有误", app.message());
 
-            app.ui(() => { app.find("qs_usertel_tb").Text = "13600005678"; app.find("qs_cainame_tb").Text = "盖饭"; });
+            app.ui(() => { app.find("qs_usertel_tb").Text = "13600005678"; app.find("qs_cainame_tb").Text = "盖饭"; app.find("qs_remark_tb").Text = "少辣#2&多饭"; });
             if (!(bool)App.field(form, "m_is_running"))
                 app.click("run_btn");
             DateTime start = DateTime.Now;
@@ -54,6 +54,7 @@ namespace Tests
             Assert.True(app.wait(() => balance() == before - 5), "paid");
             JObject call = (JObject)App.state()["orders"].Last();
             Assert.Equal("李四", (string)call["ex_name"]);
+            Assert.Equal("少辣#2&多饭", (string)call["ex_remark"]);
             // with order taking running, the slip prints and the record lists the call
             Assert.NotNull(app.wait_pdf(start, 60, "优送·快速派送", "李*", "136*****678"));
             Assert.True(app.wait(() => app.find("qs_record_tb").Text.Contains("普通")), "record");

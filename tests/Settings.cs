@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 using WindowsFormsApplication1;
 using Xunit;
 
@@ -35,6 +36,11 @@ namespace Tests
             Assert.NotNull(app.wait_pdf(start, 60, "捷送测试小馆", "示例套餐", "#23", "用户在线支付"));
             app.click(control<Button>(st, "chu1_test_btn"));
             Assert.True(app.wait(() => app.pdfs(start, "示例套餐", "#23").Count(t => !t.Contains("平台结算")) == 1, 60), "kitchen test print");
+            // a paper width other than 58 or 80 prints with the same fonts
+            JObject sample = JObject.Parse(File.ReadAllText("locale/example.txt"));
+            sample["ex_remark"] = "76mm";
+            app.ui(() => new Printer(form, "PDF", "chu2", 76, false) { m_data = sample }.print());
+            Assert.NotNull(app.wait_pdf(start, 60, "76mm", "示例套餐"));
 
             app.click(control<Button>(st, "st_ok"));
             Assert.True(app.wait(() => !st.Visible));

@@ -366,8 +366,9 @@ namespace Product
                     MessageBox.Show("修改成功");
                     enable_ck_event = false;
                     // Only one of the three flags is kept checked: after a success the previously
-                    // sent flag is unchecked locally, with events off so that no request goes out.
-                    switch (old_three)
+                    // sent flag, when it is another one, is unchecked locally, with events off so
+                    // that no request goes out.
+                    switch (old_three == cmd.type ? "" : old_three)
                     {
                         case "特色": m_is_chara = false; break;
                         case "套餐": m_is_lunch = false; break;

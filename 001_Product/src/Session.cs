@@ -50,7 +50,7 @@ namespace Product
             using (StreamReader reader = new StreamReader(responseStream, Encoding.UTF8))
                 result = reader.ReadToEnd();
 
-            this.m_referer = string.Format("{0}?{1}",url,postString);
+            this.m_referer = url;
             return result;
         }
         /**
@@ -106,7 +106,7 @@ namespace Product
                 }
 
             Console.WriteLine(response.StatusCode.GetTypeCode());
-            Stream save = new FileStream(name, FileMode.Create);
+            using (Stream save = new FileStream(name, FileMode.Create))
             using (Stream readStream = response.GetResponseStream())
             {
                 byte[] buff = new byte[1024];
@@ -117,7 +117,6 @@ namespace Product
                     c = readStream.Read(buff, 0, buff.Length);
                 }
             }
-            save.Close();
         }
 
         #endregion
@@ -131,7 +130,7 @@ namespace Product
         public void login(string username,string passwd)
         {
             string url = "http://www.shop.example/m/molie/partner_login.php";
-            string post_str = string.Format("pname={0}&password={1}",username,passwd);
+            string post_str = string.Format("pname={0}&password={1}",Uri.EscapeDataString(username),Uri.EscapeDataString(passwd));
             string res = post(url,post_str);
 
             JObject jo = JObject.Parse(res);
@@ -197,7 +196,7 @@ namespace Product
         {
 
             string url = "http://www.shop.example/agents/team/teamedittime.php?action=7";
-            string post_str = string.Format("id={0}&detail={1}",tid,detail);
+            string post_str = string.Format("id={0}&detail={1}",tid,Uri.EscapeDataString(detail));
             Console.WriteLine(post_str);
             string res = post(url, post_str);
 

@@ -127,6 +127,7 @@ namespace WindowsFormsApplication1
             var str = SqliteHelper.get_content(m_pid, m_today_oid);
             if (string.IsNullOrEmpty(str))
             {
+                m_today_oid = "";
                 tc_add("稍后重试");//get_content_failed
             }
             else

@@ -23,6 +23,9 @@ namespace WindowsFormsApplication1
     {
         private async void Form1_Shown(object sender, EventArgs e)
         {
+            // The constructor signs in the stored account; the dialog's account is signed in here
+            // when it is another one, or when that sign-in did not go through.
+            string account = this.m_username + "\n" + this.m_passwd;
             Login dialog = new Login(this);
             dialog.StartPosition = FormStartPosition.CenterScreen;
             dialog.ShowDialog();
@@ -32,7 +35,8 @@ namespace WindowsFormsApplication1
             {
                 Environment.Exit(0);
             }
-            this.login_win();
+            if (this.m_pid == null || this.m_username + "\n" + this.m_passwd != account)
+                this.login_win();
         }
 
         private async Task dowork()
@@ -70,9 +74,8 @@ namespace WindowsFormsApplication1
                             {
                                 baojing();
                             }
-                            // Thread.Sleep blocks the current thread, unlike TaskEx.Delay, which
-                            // yields.
-                            System.Threading.Thread.Sleep(5 * 1000);
+                            // Awaited, so the window keeps answering between the attempts.
+                            await TaskEx.Delay(5 * 1000);
                         }
                     }
                     unbaojing();
@@ -127,7 +130,7 @@ namespace WindowsFormsApplication1
                                     {
                                         baojing();
                                     }
-                                    System.Threading.Thread.Sleep(5 * 1000);
+                                    await TaskEx.Delay(5 * 1000);
                                 }
                             }                        
 
@@ -155,7 +158,7 @@ namespace WindowsFormsApplication1
                             {
                                 baojing();
                             }
-                            System.Threading.Thread.Sleep(5 * 1000);
+                            await TaskEx.Delay(5 * 1000);
                         }
                     }
                     unbaojing();
@@ -176,7 +179,7 @@ namespace WindowsFormsApplication1
                             {
                                 baojing();
                             }
-                            System.Threading.Thread.Sleep(5 * 1000);
+                            await TaskEx.Delay(5 * 1000);
                         }
                     }
                     unbaojing();
@@ -197,7 +200,7 @@ namespace WindowsFormsApplication1
                             {
                                 baojing();
                             }
-                            System.Threading.Thread.Sleep(5 * 1000);
+                            await TaskEx.Delay(5 * 1000);
                         }
                     }
                     unbaojing();
@@ -230,7 +233,7 @@ namespace WindowsFormsApplication1
                                 {
                                     baojing();
                                 }
-                                System.Threading.Thread.Sleep(5 * 1000);
+                                await TaskEx.Delay(5 * 1000);
                             }
                         }
                         unbaojing();
@@ -255,7 +258,7 @@ namespace WindowsFormsApplication1
                                 {
                                     baojing();
                                 }
-                                System.Threading.Thread.Sleep(5 * 1000);
+                                await TaskEx.Delay(5 * 1000);
                             }
                         }
                         // If every attempt failed, info is still null, and info.ToString() in the
@@ -313,7 +316,7 @@ namespace WindowsFormsApplication1
                             {
                                 baojing();
                             }
-                            System.Threading.Thread.Sleep(5 * 1000);
+                            await TaskEx.Delay(5 * 1000);
                         }
                     }
                     unbaojing();
@@ -357,7 +360,7 @@ namespace WindowsFormsApplication1
                     {
                         baojing();
                     }
-                    System.Threading.Thread.Sleep(5 * 1000);
+                    await TaskEx.Delay(5 * 1000);
                 }
             }
             unbaojing();
@@ -388,7 +391,7 @@ namespace WindowsFormsApplication1
                         {
                             baojing();
                         }
-                        System.Threading.Thread.Sleep(5 * 1000);
+                        await TaskEx.Delay(5 * 1000);
                     }
                 }
                 unbaojing();

@@ -16,8 +16,8 @@ namespace WindowsFormsApplication1
     {
 
         /// <summary>
-        /// Fetches the summary for m_huizong_date1 to m_huizong_date2 and prints it; any error
-        /// outside the retry loop is swallowed, so nothing prints and nothing is reported.
+        /// Fetches the summary for m_huizong_date1 to m_huizong_date2 and prints it; an error
+        /// outside the retry loop is logged and shown.
         /// </summary>
         private async Task print_huizong() //今日订单
         {
@@ -45,7 +45,7 @@ namespace WindowsFormsApplication1
                         {
                             baojing();
                         }
-                        Thread.Sleep(5000);
+                        await TaskEx.Delay(5000);
                     }
                 }
                 // Runs after the loop whether it ended by success or by running out of attempts.
@@ -61,8 +61,10 @@ namespace WindowsFormsApplication1
                 printer.m_huizong_date2 = m_huizong_date2;
                 printer.print();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                LogHelper.log("今日订单", ex);
+                MessageBox.Show(ex.Message, "打印");
             }
         }
         /// <summary>
@@ -96,7 +98,7 @@ namespace WindowsFormsApplication1
                             {
                                 baojing();
                             }
-                            Thread.Sleep(5000);
+                            await TaskEx.Delay(5000);
                         }
                     }
                     unbaojing();
@@ -129,7 +131,7 @@ namespace WindowsFormsApplication1
                                         {
                                             baojing();
                                         }
-                                        Thread.Sleep(5000);
+                                        await TaskEx.Delay(5000);
                                     }
                                 }
                                 unbaojing();
@@ -152,7 +154,7 @@ namespace WindowsFormsApplication1
                     {
                         LogHelper.log("获取thumb错误", ex);
                         set_status("获取thumb错误");
-                        Thread.Sleep(5000);
+                        await TaskEx.Delay(5000);
                     }
                 }
                 await this.flush_product();
@@ -249,12 +251,14 @@ namespace WindowsFormsApplication1
 
                 await flush_qishou();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                LogHelper.log("呼叫骑手", ex);
+                MessageBox.Show(ex.Message, "呼叫骑手");
             }
             finally
             {
-                // Runs on every path, including early returns and swallowed errors, so the success
+                // Runs on every path, including early returns and errors, so the success
                 // text lasts only until flush_qishou finishes.
                 qs_tip_label.Text = "...";
             }

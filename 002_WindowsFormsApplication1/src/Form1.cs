@@ -182,9 +182,9 @@ namespace WindowsFormsApplication1
     private Panel qs_tel_panel;
 
     /// <summary>
-    /// The data folder under local app data is created before SqliteHelper.init and login run.
-    /// login_win is async void, so the constructor continues past its first await without waiting
-    /// for login.
+    /// The data folder under local app data is created before SqliteHelper.init and login run, and
+    /// login signs in the stored account. login_win is async void, so the constructor continues
+    /// past its first await without waiting for login.
     /// </summary>
     public Form1()
     {
@@ -200,6 +200,7 @@ namespace WindowsFormsApplication1
 
 
       SqliteHelper.init();
+      this.load_config();
       login_win();
       LogHelper.log("开始运行");
       this.init_order_grid();
@@ -241,7 +242,7 @@ namespace WindowsFormsApplication1
     /// <summary>
     /// resultCode "1" means success: the account id goes into m_pid and the UI is bound. When
     /// running, code "2" clears the stored credentials and opens Settings, and any other failure
-    /// retries login at once. When not running, any failure calls init.
+    /// retries login 5 seconds later. When not running, any failure calls init.
     /// </summary>
     public async void login_win()
     {
@@ -280,7 +281,10 @@ namespace WindowsFormsApplication1
           }
         }
         else
+        {
+          await TaskEx.Delay(5 * 1000);
           login_win();
+        }
       }
       else
         this.init();
@@ -321,10 +325,11 @@ namespace WindowsFormsApplication1
         // table.
         this.m_today_oid = this.order_grid.Rows[0].Cells["oid"].Value.ToString();
         string content = SqliteHelper.get_content(this.m_pid, this.m_today_oid);
-        // Empty stored content returns early. The rider record and tip label below are not
-        // refreshed in that case.
+        // Empty stored content returns early, with no order selected. The rider record and tip
+        // label below are not refreshed in that case.
         if (string.IsNullOrEmpty(content))
         {
+          this.m_today_oid = "";
           this.tc_add("稍后重试");
           return;
         }
@@ -649,7 +654,7 @@ namespace WindowsFormsApplication1
 
         ph.add_text("");
         ph.add_text(" " + (string)m_today_obj["shop_name"]);
-        ph.add_text(string.Format("地址: {0}", (object)m_today_obj["level_fee"]));
+        ph.add_text(string.Format("地址: {0}", (object)m_today_obj["shop_address"]));
         ph.add_text(string.Format("电话: {0}", (object)m_today_obj["shop_telephone"]));
         ph.add_text("");
 
@@ -907,11 +912,13 @@ namespace WindowsFormsApplication1
       this.notifyIcon1.Dispose();
     }
     /// <summary>
-    /// Closing is cancelled and the window is minimised and hidden from the taskbar, so the program
-    /// keeps running in the tray.
+    /// The user's closing is cancelled and the window is minimised and hidden from the taskbar, so
+    /// the program keeps running in the tray; a shutdown closes it.
     /// </summary>
     private void Form1_FormClosing(object sender, FormClosingEventArgs e)
     {
+      if (e.CloseReason != CloseReason.UserClosing)
+        return;
       e.Cancel = true;
       this.WindowState = FormWindowState.Minimized;
       this.ShowInTaskbar = false;

@@ -6,7 +6,8 @@ namespace WindowsFormsApplication1
 {
     /// <summary>
     /// Signs the shop in at start. OK only after the platform accepted the account; the account
-    /// then goes to the main window and the data file (the password only with 记住密码).
+    /// then goes to the main window and the data file, from which the window reads it again
+    /// (load_config). 记住密码 fills the stored password in at the next start.
     /// </summary>
     public partial class Login : Form
     {
@@ -45,7 +46,7 @@ namespace WindowsFormsApplication1
             if ((string)rep["resultCode"] == "1")
             {
                 SqliteHelper.set_param("username", username);
-                SqliteHelper.set_param("passwd", remember_ck.Checked ? passwd : "");
+                SqliteHelper.set_param("passwd", passwd);
                 SqliteHelper.set_param("remember", remember_ck.Checked ? "1" : "0");
                 SqliteHelper.set_param("auto_login", auto_login_ck.Checked ? "1" : "0");
                 m_parent.m_username = username;

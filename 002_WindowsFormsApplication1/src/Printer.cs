@@ -102,6 +102,13 @@ namespace WindowsFormsApplication1
                     x0 = 0;
                     x1 = 130;
                     x2 = 160;
+                    fBody = new Font(m_fontName, 11.0f, FontStyle.Regular);
+                    fSession = new Font(m_fontName, 11.0f, FontStyle.Bold);
+                    fQingdan = new Font(m_fontName, 13.0f, FontStyle.Bold);
+                    fRemark = new Font(m_fontName, 13.0f, FontStyle.Bold);
+                    fShou = new Font(m_fontName, 13.0f, FontStyle.Bold);
+                    fPhone = new Font(m_fontName, 15.0f, FontStyle.Bold);
+                    fId = new Font(m_fontName, 25.0f, FontStyle.Bold);
                     break;
             }
             m_pd.PrintPage += new PrintPageEventHandler(this.pd_PrintPage);
@@ -207,7 +214,7 @@ namespace WindowsFormsApplication1
             pr_string("¥" + m_data["bdsy"].ToString(), fBody, x1 - 20, true);
 
             m_y += 10;
-            pr_string(DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss"), fBody, x0, false);
+            pr_string(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), fBody, x0, false);
 
         }
 
@@ -423,7 +430,7 @@ namespace WindowsFormsApplication1
             // added, so the result is local time.
             long t = Convert.ToInt64(tm);
             DateTime dt = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1)).AddSeconds(t);
-            return dt.ToString("yyyy-MM-dd hh:mm:ss");
+            return dt.ToString("yyyy-MM-dd HH:mm:ss");
 
         }
         
@@ -582,12 +589,14 @@ namespace WindowsFormsApplication1
         public int pr_image(string png)
         {
             
-            Image img=Image.FromFile(png);
-            m_g.DrawImage(img, 0, m_y);
-            // 8 extra units of space below the logo.
-            m_y += img.Height;
-            m_y += 8;
-            return img.Width;
+            using (Image img=Image.FromFile(png))
+            {
+                m_g.DrawImage(img, 0, m_y);
+                // 8 extra units of space below the logo.
+                m_y += img.Height;
+                m_y += 8;
+                return img.Width;
+            }
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ using System.Reflection;
 namespace WindowsFormsApplication1
 {
     /// <summary>
-    /// One copy per process name. A second launch brings the running window forward and returns
+    /// One copy per program file. A second launch brings the running window forward and returns
     /// before any Form1 is created.
     /// </summary>
     static class Program
@@ -33,8 +33,8 @@ namespace WindowsFormsApplication1
             Application.Run(new Form1());
         }
         /// <summary>
-        /// Returns the first other process that shares this process name, or null when this is the
-        /// only one.
+        /// Returns the first other process that shares this process name and program file, or null
+        /// when this is the only one.
         /// </summary>
         static Process RunningInstance()
         {
@@ -45,7 +45,7 @@ namespace WindowsFormsApplication1
                 if (process.Id != current.Id)
                 {
                     if (Assembly.GetExecutingAssembly().Location.
-                         Replace("/", "\\") == current.MainModule.FileName)
+                         Replace("/", "\\") == process.MainModule.FileName)
                     {
                         return process;
                     }

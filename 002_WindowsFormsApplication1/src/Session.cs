@@ -54,15 +54,19 @@ namespace WindowsFormsApplication1
             HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
             HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
             Image result;
+            // The image reads from its stream for as long as it lives, so it gets a copy of its own.
+            MemoryStream memoryStream = new MemoryStream();
             using (Stream responseStream = httpWebResponse.GetResponseStream())
             {
-                result = Image.FromStream(responseStream);
+                responseStream.CopyTo(memoryStream);
+                memoryStream.Position = 0;
+                result = Image.FromStream(memoryStream);
             }
             return result;
         }
         public async Task get_file(string url, string name)
         {
-            FileStream fileStream = new FileStream(name, FileMode.Create);
+            using (FileStream fileStream = new FileStream(name, FileMode.Create))
             using (Stream stream = await this.m_hc.GetStreamAsync(url))
             {
                 byte[] buffer = new byte[1024];
@@ -73,7 +77,6 @@ namespace WindowsFormsApplication1
                     count = stream.Read(buffer, 0, buffer.Length);
                 }
             }
-            fileStream.Close();
         }
         public async Task login(string username, string passwd)
         {
@@ -247,10 +250,10 @@ namespace WindowsFormsApplication1
         public async Task<string> hujiaoqishou(Hujiao hj)
         {
             string url = "http://www.deliveryhub.example/m/molie/riderAdd.php?partner_id={0}&startUs_id=1&cainame={1}&username={2}&usertel={3}&userAddress={4}&disfee={5}&remark={6}";
-            url = string.Format(url, this.m_pid, hj.cainame, hj.username, hj.usertel, hj.userAddress, hj.disfee, hj.remark);
+            url = string.Format(url, this.m_pid, Uri.EscapeDataString(hj.cainame), Uri.EscapeDataString(hj.username), Uri.EscapeDataString(hj.usertel ?? ""), Uri.EscapeDataString(hj.userAddress), Uri.EscapeDataString(hj.disfee ?? ""), Uri.EscapeDataString(hj.remark));
             if (hj.shop_id != null)
             {
-                url += string.Format("&shop_id={0}", hj.shop_id);
+                url += string.Format("&shop_id={0}", Uri.EscapeDataString(hj.shop_id));
             }
             return await this.GetStringAsync(url);
         }

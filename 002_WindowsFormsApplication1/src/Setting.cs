@@ -337,8 +337,7 @@ namespace WindowsFormsApplication1
                     String line = sr.ReadToEnd();
                     Newtonsoft.Json.Linq.JObject o = Newtonsoft.Json.Linq.JObject.Parse(line);
                     o["sname"] = this.sname;
-                    // "hh" is the 12-hour clock, so 14:05 prints as 02:05.
-                    o["dateline"] = DateTime.Now.ToString("yyyy-MM-dd hh:mm");
+                    o["dateline"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
                     Printer m_printer = new Printer(this.Parent as Form1, PrinterName, "qiantai", paperWidth, true);
                     m_printer.m_data = o;
                     m_printer.print();
@@ -373,7 +372,7 @@ namespace WindowsFormsApplication1
                     String line = sr.ReadToEnd();
                     Newtonsoft.Json.Linq.JObject o = Newtonsoft.Json.Linq.JObject.Parse(line);
                     o["sname"] = this.sname;
-                    o["dateline"] = DateTime.Now.ToString("yyyy-MM-dd hh:mm");
+                    o["dateline"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
                     Printer m_printer = new Printer(this.Parent as Form1, PrinterName, "chu1", paperWidth, true);
                     m_printer.m_data = o;
                     m_printer.print();
@@ -405,7 +404,7 @@ namespace WindowsFormsApplication1
                     String line = sr.ReadToEnd();
                     Newtonsoft.Json.Linq.JObject o = Newtonsoft.Json.Linq.JObject.Parse(line);
                     o["sname"] = this.sname;
-                    o["dateline"] = DateTime.Now.ToString("yyyy-MM-dd hh:mm");
+                    o["dateline"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
                     Printer m_printer = new Printer(this.Parent as Form1, PrinterName, "chu2", paperWidth, true);
                     m_printer.m_data = o;
                     m_printer.print();
