@@ -33,12 +33,16 @@ namespace Tests
             return app.ui(() => grid(name).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value.ToString()).ToArray());
         }
 
+        private static string log()
+        {
+            return Directory.GetFiles("Log").Select(f => { using (var r = new StreamReader(new FileStream(f, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))) return r.ReadToEnd(); }).Aggregate("", (a, b) => a + b);
+        }
+
         [Fact]
         public void J01_start_shows_the_window_and_logs()
         {
             Assert.Equal("捷送通商家 V1.0.0", app.ui(() => form.Text));
-            string log = Directory.GetFiles("Log").Select(f => { using (var r = new StreamReader(new FileStream(f, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))) return r.ReadToEnd(); }).Aggregate("", (a, b) => a + b);
-            Assert.Contains("开始运行", log);
+            Assert.Contains("开始运行", log());
 
             app.click("order_btn");
             Assert.True(app.wait(() => ((TabControl)app.find("tabControl1")).SelectedTab.Name == "order_tab"), "order tab");
@@ -99,6 +103,7 @@ namespace Tests
                 app.click("run_btn");
             show_tab("order_btn", "order_tab");
             // longer than the poll interval (lunxun 10 s), so a pass meets it
+            int failed = log().Split(new[] { "请求失败" }, StringSplitOptions.None).Length;
             App.platform("/_admin/down?seconds=12", "");
             // the window keeps answering while the polls wait between their retries
             bool alarm = false;
@@ -112,6 +117,9 @@ namespace Tests
             Assert.True(alarm, "alarm");
             Assert.True(slowest < 2, "the window did not answer for " + slowest + " s");
             Assert.True(app.wait(() => app.find("network_label").Text == "网络正常", 60), "alarm cleared");
+            // the sign-in is retried seconds apart, not over and over
+            failed = log().Split(new[] { "请求失败" }, StringSplitOptions.None).Length - failed;
+            Assert.True(failed < 20, failed + " failed requests");
             Assert.Equal("捷送测试小馆", app.find("name_label").Text);
         }
 
