@@ -20,7 +20,7 @@ namespace WindowsFormsApplication1
         {
             get
             {
-                // The "(" here is what sss checks to skip a new address lookup.
+                // The "(" here is what qs_search_com_TextUpdate checks to skip a new address lookup.
                 return String.Format("{0}({1}) {2}", realname, mobile, address);
             }
             set{}

@@ -680,7 +680,7 @@ namespace WindowsFormsApplication1
             this.pr_curr_order_btn.Size = new System.Drawing.Size(140, 28);
             this.pr_curr_order_btn.TabIndex = 51;
             this.pr_curr_order_btn.Text = "打印当前订单";
-            this.pr_curr_order_btn.Click += new System.EventHandler(this.pr_curr_order_btn_Click_1);
+            this.pr_curr_order_btn.Click += new System.EventHandler(this.pr_curr_order_btn_Click);
             // 
             // dateTimePicker1
             // 
@@ -788,7 +788,7 @@ namespace WindowsFormsApplication1
             this.qs_search_com.Size = new System.Drawing.Size(300, 21);
             this.qs_search_com.TabIndex = 60;
             this.qs_search_com.SelectedIndexChanged += new System.EventHandler(this.qs_search_com_SelectedIndexChanged);
-            this.qs_search_com.TextUpdate += new System.EventHandler(this.sss);
+            this.qs_search_com.TextUpdate += new System.EventHandler(this.qs_search_com_TextUpdate);
             // 
             // label21
             // 

@@ -199,7 +199,7 @@ namespace WindowsFormsApplication1
             player.Play();
         }
         
-        private void pr_curr_order_btn_Click_1(object sender, EventArgs e)
+        private void pr_curr_order_btn_Click(object sender, EventArgs e)
         {
             // Printing is refused while m_qiantai_ck is "0" or no order has been picked.
             if (m_qiantai_ck == "0")

@@ -63,7 +63,7 @@ namespace WindowsFormsApplication1
                 m_hujiao.userAddress = qs_userAddress_tb.Text.Trim();
             }
             qs_ok_btn.Enabled = false;
-            await get_test();
+            await hujiao_qishou();
             qs_ok_btn.Enabled = true;
         }
 
@@ -78,7 +78,7 @@ namespace WindowsFormsApplication1
         /// Takes the poll's pending orders and shows their count as the badge. The count is kept
         /// in the data file, so it shows at the next start and is handed to the platform.
         /// </summary>
-        private void comp(JObject rep)
+        private void take_pending(JObject rep)
         {
             on_show_list = (JArray)rep["tj_orders"];
             string num = on_show_list.Count.ToString();
@@ -92,7 +92,7 @@ namespace WindowsFormsApplication1
         /// <summary>
         /// Fills the address box and selects item 0, the empty choice; the stored addresses follow.
         /// </summary>
-        private void comp(JArray rideList)
+        private void fill_address(JArray rideList)
         {
             qs_search_com.Items.Clear();
             qs_search_com.Items.Add("");
@@ -108,7 +108,7 @@ namespace WindowsFormsApplication1
         /// own list (num is its count) replaces it; the lists of REXIAO and XIAJIA span the
         /// categories, so each of their products replaces its copy by id.
         /// </summary>
-        private void comp(JArray list, int num)
+        private void take_products(JArray list, int num)
         {
             if (num >= 0)
             {
@@ -132,7 +132,7 @@ namespace WindowsFormsApplication1
         /// An order taken by the poll (curr_order2's answer): saved, shown and, when printed is
         /// "0", printed; 速派帮 titles through printerAsync, others as in dowork.
         /// </summary>
-        private async Task comp1(JObject rep, string printed)
+        private async Task take_order(JObject rep, string printed)
         {
             JObject info = (JObject)rep["dataMap"];
             m_today_oid = info["oid"].ToString();

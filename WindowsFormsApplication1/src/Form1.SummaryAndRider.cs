@@ -185,7 +185,7 @@ namespace WindowsFormsApplication1
         /// <summary>
         /// async void handler, so every exception must be caught here.
         /// </summary>
-        private  async void sss(object sender, EventArgs e)
+        private  async void qs_search_com_TextUpdate(object sender, EventArgs e)
         {
             try
             {
@@ -219,7 +219,7 @@ namespace WindowsFormsApplication1
             }
         }
 
-        private async Task get_test()
+        private async Task hujiao_qishou()
         {
             try
             {

@@ -29,7 +29,7 @@ namespace WindowsFormsApplication1
     private string _qs_ridefee;
     public bool m_hujiao_noprint = true;
     public bool m_initing = true;
-    public bool m_is_bangjing = false;
+    public bool m_is_baojing = false;
     public bool m_is_running = false;
     public Hujiao m_hujiao;
     public Dictionary<string, List<Product.Product>> m_product = new Dictionary<string, List<Product.Product>>();
@@ -225,7 +225,7 @@ namespace WindowsFormsApplication1
       }
     }
     /// <summary>
-    /// Sound plays only when m_jingyin is off. m_is_bangjing records the alarm so that unbaojing
+    /// Sound plays only when m_jingyin is off. m_is_baojing records the alarm so that unbaojing
     /// knows to restore the thumbnail.
     /// </summary>
     public void baojing()
@@ -237,7 +237,7 @@ namespace WindowsFormsApplication1
       this.network_pic.Image = (Image)Resources.network2;
       this.network_label.Text = "网络异常";
       this.network_label.ForeColor = Color.Red;
-      this.m_is_bangjing = true;
+      this.m_is_baojing = true;
     }
     /// <summary>
     /// resultCode "1" means success: the account id goes into m_pid and the UI is bound. When
@@ -396,12 +396,12 @@ namespace WindowsFormsApplication1
     /// </summary>
     public void unbaojing()
     {
-      if (this.m_is_bangjing)
+      if (this.m_is_baojing)
         this.set_thumb();
       this.network_pic.Image = (Image)Resources.network1;
       this.network_label.Text = "网络正常";
       this.network_label.ForeColor = Color.Black;
-      this.m_is_bangjing = false;
+      this.m_is_baojing = false;
     }
     /// <summary>
     /// Does nothing when the order tab is already selected, so the click handler is not run twice.
@@ -895,7 +895,7 @@ namespace WindowsFormsApplication1
     {
       JArray rideList = JArray.Parse(await request.get_rideList(m_username, m_passwd));
 
-      comp(rideList);
+      fill_address(rideList);
 
       Console.WriteLine("aaa");
       // The handler is called explicitly as well, because assigning SelectedIndex raises
@@ -982,7 +982,7 @@ namespace WindowsFormsApplication1
               unbaojing();
 
 
-              this.comp(rep);
+              this.take_pending(rep);
               if (m_auto_jiedan)
               {
                 if ((int)this.qs_search_com.SelectedIndex == 0)
@@ -991,7 +991,7 @@ namespace WindowsFormsApplication1
                   JArray rideList = JArray.Parse(await request.get_rideList(m_username, m_passwd));
                   if ((string)rep["resultCode"] == "1")
                   {
-                    comp(rideList);
+                    fill_address(rideList);
                     this.qs_search_com_SelectedIndexChanged(null, null);
                   }
                   else
@@ -1022,9 +1022,9 @@ namespace WindowsFormsApplication1
                   {
 
                     await m_se.new_order();
-                    await comp1(o, "0");
+                    await take_order(o, "0");
 
-                    // Each order is dropped by id only after curr_order2 and comp1 succeed, so a
+                    // Each order is dropped by id only after curr_order2 and take_order succeed, so a
                     // failed dispatch leaves nothing half-removed before the loop returns.
                     on_show_list.RemoveAll(t => (string)t["id"] == (string)jobject["id"]);
                   }
@@ -1076,8 +1076,8 @@ namespace WindowsFormsApplication1
                 usename = this.m_username;
                 regex = this.m_passwd;
                 string cat_string = await this.m_se.request_string(usename, regex);
-                // XIAJIA (-2) in place of a category count marks the delisted list for comp.
-                comp(JArray.Parse(cat_string), XIAJIA);
+                // XIAJIA (-2) in place of a category count marks the delisted list for take_products.
+                take_products(JArray.Parse(cat_string), XIAJIA);
                 rep = (JObject)null;
               }
               else
@@ -1093,7 +1093,7 @@ namespace WindowsFormsApplication1
                 usename = this.m_username;
                 regex = this.m_passwd;
                 string cat_string = await this.m_se.request_string(usename, regex, cat_id: curr_cat);
-                this.comp(JArray.Parse(cat_string), curr_num);
+                this.take_products(JArray.Parse(cat_string), curr_num);
                 rep = (JObject)null;
               }
               this.flush_product_comp(cat.ToString());

@@ -42,7 +42,7 @@ namespace WindowsFormsApplication1
         {
             return await this.m_hc.GetStringAsync(url);
         }
-        public async Task<string> GetStringAsync(string url, HttpContent content)
+        public async Task<string> PostStringAsync(string url, HttpContent content)
         {
             HttpResponseMessage response = await this.m_hc.PostAsync(url, content);
             response.EnsureSuccessStatusCode();
@@ -85,7 +85,7 @@ namespace WindowsFormsApplication1
             dict.Add("pname", username);
             dict.Add("password", passwd);
             HttpContent content = new FormUrlEncodedContent(dict);
-            string text = await this.GetStringAsync(url, content);
+            string text = await this.PostStringAsync(url, content);
             JObject jo = JObject.Parse(text);
             if (!jo["islogin"].ToString().Equals("1"))
             {
@@ -268,7 +268,7 @@ namespace WindowsFormsApplication1
             dict.Add("login_userid", this.m_pid);
             dict.Add("oid", oid);
             HttpContent content = new FormUrlEncodedContent(dict);
-            string text = await this.GetStringAsync(url, content);
+            string text = await this.PostStringAsync(url, content);
             return text;
         }
     }
