@@ -234,7 +234,7 @@ namespace WindowsFormsApplication1
         this.play_error();
       this.tabControl1.SelectedTab = this.pic_tab;
       this.thumb_pic.Image = Resources.exception;
-      this.network_pic.Image = (Image)Resources.network2;
+      this.network_pic.Image = Resources.network2;
       this.network_label.Text = "网络异常";
       this.network_label.ForeColor = Color.Red;
       this.m_is_baojing = true;
@@ -300,12 +300,9 @@ namespace WindowsFormsApplication1
       JArray jarray = (JArray)rep["list"];
       foreach (JObject jobject in jarray)
       {
-        string str1 = jobject["team_title"].ToString();
-        string str2 = string.Format("{0} x{1}", str1, jobject["quantity"].ToString());
-        list.Add(str2);
+        list.Add(string.Format("{0} x{1}", jobject["team_title"].ToString(), jobject["quantity"].ToString()));
       }
-      string text = string.Join(Environment.NewLine, (IEnumerable<string>)list);
-      this.notifyIcon1.BalloonTipText = text;
+      this.notifyIcon1.BalloonTipText = string.Join(Environment.NewLine, list);
 
       this.notifyIcon1.ShowBalloonTip(10000);
     }
@@ -316,7 +313,7 @@ namespace WindowsFormsApplication1
     {
       this.order_dt.Clear();
       this.order_date_label.Text = _date;
-      foreach (DataRow dataRow in (InternalDataCollectionBase)SqliteHelper.get_oids(this.m_pid, _date).Rows)
+      foreach (DataRow dataRow in SqliteHelper.get_oids(this.m_pid, _date).Rows)
         this.order_dt.ImportRow(dataRow);
       if (_date == DateTime.Now.ToString("yyyy-MM-dd") && this.order_dt.Rows.Count > 0)
       {
@@ -369,15 +366,15 @@ namespace WindowsFormsApplication1
       try
       {
         Image img = Image.FromFile(this.m_thumb);
-        Bitmap bitmap = new Bitmap((Image)img);
+        Bitmap bitmap = new Bitmap(img);
         img.Dispose();
-        this.thumb_pic.Image = (Image)bitmap;
+        this.thumb_pic.Image = bitmap;
       }
       catch (Exception ex)
       {
         LogHelper.log("设置thumb错误", ex);
         this.set_status("设置thumb错误");
-        this.thumb_pic.Image = (Image)Resources.default1;
+        this.thumb_pic.Image = Resources.default1;
       }
     }
     public void set_tongji(TongJi tj)
@@ -398,7 +395,7 @@ namespace WindowsFormsApplication1
     {
       if (this.m_is_baojing)
         this.set_thumb();
-      this.network_pic.Image = (Image)Resources.network1;
+      this.network_pic.Image = Resources.network1;
       this.network_label.Text = "网络正常";
       this.network_label.ForeColor = Color.Black;
       this.m_is_baojing = false;
@@ -410,7 +407,7 @@ namespace WindowsFormsApplication1
     {
       if (this.tabControl1.SelectedTab == this.order_tab)
         return;
-      this.order_btn_Click((object)null, (EventArgs)null);
+      this.order_btn_Click(null, null);
     }
     private void about_btn_Click(object sender, EventArgs e)
     {
@@ -420,17 +417,17 @@ namespace WindowsFormsApplication1
     }
     private void about_btn_MouseEnter(object sender, EventArgs e)
     {
-      this.about_btn.BackgroundImage = (Image)Resources.about_1;
+      this.about_btn.BackgroundImage = Resources.about_1;
       this.about_label.ForeColor = Color.FromArgb(17, 149, 218);
     }
     private void about_btn_MouseLeave(object sender, EventArgs e)
     {
-      this.about_btn.BackgroundImage = (Image)Resources.about;
+      this.about_btn.BackgroundImage = Resources.about;
       this.about_label.ForeColor = Color.White;
     }
     private void about_label_Click(object sender, EventArgs e)
     {
-      this.about_btn_Click((object)null, (EventArgs)null);
+      this.about_btn_Click(null, null);
     }
     /// <summary>
     /// Nothing prints when m_no_print is set or no order has been loaded into m_today_obj. Known
@@ -464,122 +461,104 @@ namespace WindowsFormsApplication1
           "客户联"
         });
         string wid = (string)this.m_today_obj["id"];
-        JArray source = (JArray)await request.get_daoyin(username, passwd, wid, "商家联");
-        List<string> source1 = new List<string>();
+        JArray daoyin = await request.get_daoyin(username, passwd, wid, "商家联");
+        List<string> qiangou_codes = new List<string>();
         // Each list starts with one fixed entry, so a section is printed only when Count > 1,
         // meaning at least one real code was collected for it.
-        source1.Add("1111111111111111111111");
-        List<string> source2 = new List<string>();
-        source2.Add("1111111111111111111111");
-        List<string> source3 = new List<string>();
-        source3.Add("1111111111111111111111");
-        List<string> source4 = new List<string>();
-        source4.Add("1111111111111111111111");
+        qiangou_codes.Add("1111111111111111111111");
+        List<string> qiantai_codes = new List<string>();
+        qiantai_codes.Add("1111111111111111111111");
+        List<string> chu1_codes = new List<string>();
+        chu1_codes.Add("1111111111111111111111");
+        List<string> chu2_codes = new List<string>();
+        chu2_codes.Add("1111111111111111111111");
         // Codes go to sections by field: orderee_code_1 to 签购单, code_2 to 前台专用, code_3 to 厨1专用,
         // code_4 to 厨2专用. Which fields are read depends on the title and on onPrint.
-        foreach (JObject jobject in source)
+        foreach (JObject jobject in daoyin)
         {
-          string str4 = merchant_print_title;
-          if (str4 == "速派帮-商家小票")
+          if (merchant_print_title == "速派帮-商家小票")
           {
             if (((string)jobject["onPrint"]).ToString() == "签购单")
             {
-              string str5 = ((string)jobject["orderee_code_2"]).Trim();
-              string str6 = ((string)jobject["orderee_code_3"]).Trim();
-              string str7 = ((string)jobject["orderee_code_1"]).Trim();
+              string code2 = ((string)jobject["orderee_code_2"]).Trim();
+              string code3 = ((string)jobject["orderee_code_3"]).Trim();
+              string code1 = ((string)jobject["orderee_code_1"]).Trim();
               // A code that is empty or "0" counts as absent and is not added.
-              bool flag3 = string.IsNullOrEmpty(str5) || str5 == "0";
-              if (!flag3)
-                source2.Add(str5);
-              bool flag4 = string.IsNullOrEmpty(str6) || str6 == "0";
-              if (!flag4)
-                source3.Add(str6);
-              bool flag5 = string.IsNullOrEmpty(str7) || str7 == "0";
-              if (!flag5)
-                source1.Add(str7);
+              if (!(string.IsNullOrEmpty(code2) || code2 == "0"))
+                qiantai_codes.Add(code2);
+              if (!(string.IsNullOrEmpty(code3) || code3 == "0"))
+                chu1_codes.Add(code3);
+              if (!(string.IsNullOrEmpty(code1) || code1 == "0"))
+                qiangou_codes.Add(code1);
             }
             else if (((string)jobject["onPrint"]).ToString() == "商家联" || ((string)jobject["onPrint"]).ToString() == "客户联")
             {
-              string str5 = ((string)jobject["orderee_code_2"]).Trim();
-              string str6 = (string)jobject["orderee_code_3"];
-              string str7 = (string)jobject["orderee_code_4"];
-              bool flag3 = string.IsNullOrEmpty(str5) || str5 == "0";
-              if (!flag3)
-                source2.Add(str5);
-              bool flag4 = string.IsNullOrEmpty(str6) || str6 == "0";
-              if (!flag4)
-                source3.Add(str6);
-              bool flag5 = string.IsNullOrEmpty(str7) || str7 == "0";
-              if (!flag5)
-                source4.Add(str7);
+              string code2 = ((string)jobject["orderee_code_2"]).Trim();
+              string code3 = (string)jobject["orderee_code_3"];
+              string code4 = (string)jobject["orderee_code_4"];
+              if (!(string.IsNullOrEmpty(code2) || code2 == "0"))
+                qiantai_codes.Add(code2);
+              if (!(string.IsNullOrEmpty(code3) || code3 == "0"))
+                chu1_codes.Add(code3);
+              if (!(string.IsNullOrEmpty(code4) || code4 == "0"))
+                chu2_codes.Add(code4);
             }
           }
           else
           {
-            bool flag3;
-            if (str4 == "速派帮-客户小票" || str4 == "速派帮-外卖联")
+            if (merchant_print_title == "速派帮-客户小票" || merchant_print_title == "速派帮-外卖联")
             {
               if (((string)jobject["onPrint"]).ToString() == "签购单")
               {
-                string str5 = ((string)jobject["orderee_code_1"]).Trim();
-                bool flag4 = string.IsNullOrEmpty(str5) || str5 == "0";
-                if (!flag4)
-                  source1.Add(str5);
+                string code1 = ((string)jobject["orderee_code_1"]).Trim();
+                if (!(string.IsNullOrEmpty(code1) || code1 == "0"))
+                  qiangou_codes.Add(code1);
               }
               else
               {
-                flag3 = ((string)jobject["onPrint"]).ToString() == "商家联";
-                if (flag3)
+                if (((string)jobject["onPrint"]).ToString() == "商家联")
                 {
-                  string str5 = ((string)jobject["orderee_code_4"]).Trim();
-                  bool flag4 = string.IsNullOrEmpty(str5) || str5 == "0";
-                  if (!flag4)
-                    source4.Add(str5);
+                  string code4 = ((string)jobject["orderee_code_4"]).Trim();
+                  if (!(string.IsNullOrEmpty(code4) || code4 == "0"))
+                    chu2_codes.Add(code4);
                 }
               }
             }
-            else if (str4 == "速派帮-食宝换菜单卡")
+            else if (merchant_print_title == "速派帮-食宝换菜单卡")
             {
               if (((string)jobject["onPrint"]).ToString() == "签购单")
               {
-                string str5 = ((string)jobject["orderee_code_1"]).Trim();
-                bool flag4 = string.IsNullOrEmpty(str5) || str5 == "0";
-                if (!flag4)
-                  source1.Add(str5);
+                string code1 = ((string)jobject["orderee_code_1"]).Trim();
+                if (!(string.IsNullOrEmpty(code1) || code1 == "0"))
+                  qiangou_codes.Add(code1);
               }
               else
               {
-                flag3 = ((string)jobject["onPrint"]).ToString() == "商家联";
-                if (flag3)
+                if (((string)jobject["onPrint"]).ToString() == "商家联")
                 {
-                  string str5 = ((string)jobject["orderee_code_4"]).Trim();
-                  bool flag4 = string.IsNullOrEmpty(str5) || str5 == "0";
-                  if (!flag4)
-                    source4.Add(str5);
+                  string code4 = ((string)jobject["orderee_code_4"]).Trim();
+                  if (!(string.IsNullOrEmpty(code4) || code4 == "0"))
+                    chu2_codes.Add(code4);
                 }
               }
             }
             else
             {
-              flag3 = merchant_print_title == "速派帮-美食专题活动";
-              if (flag3)
+              if (merchant_print_title == "速派帮-美食专题活动")
               {
                 if (((string)jobject["onPrint"]).ToString() == "签购单")
                 {
-                  string str5 = ((string)jobject["orderee_code_1"]).Trim();
-                  bool flag4 = string.IsNullOrEmpty(str5) || str5 == "0";
-                  if (!flag4)
-                    source1.Add(str5);
+                  string code1 = ((string)jobject["orderee_code_1"]).Trim();
+                  if (!(string.IsNullOrEmpty(code1) || code1 == "0"))
+                    qiangou_codes.Add(code1);
                 }
                 else
                 {
-                  flag3 = ((string)jobject["onPrint"]).ToString() == "商家联";
-                  if (flag3)
+                  if (((string)jobject["onPrint"]).ToString() == "商家联")
                   {
-                    string str5 = ((string)jobject["orderee_code_3"]).Trim();
-                    bool flag4 = string.IsNullOrEmpty(str5) || str5 == "0";
-                    if (!flag4)
-                      source3.Add(str5);
+                    string code3 = ((string)jobject["orderee_code_3"]).Trim();
+                    if (!(string.IsNullOrEmpty(code3) || code3 == "0"))
+                      chu1_codes.Add(code3);
                   }
                 }
               }
@@ -600,36 +579,35 @@ namespace WindowsFormsApplication1
         printer.m_chu2_printer = this.m_chu2_printer;
         printer.m_chu2_xinghao = this.m_chu2_xinghao;
         printer.m_chu2_num = this.m_chu2_num;
-        if (source1.Count > 1)
-          printer.add("签购单", source1);
-        if (source2.Count > 1)
-          printer.add("前台专用", source2);
-        if (source3.Count > 1)
-          printer.add("厨1专用(带菜号)", source3);
-        if (source4.Count > 1)
-          printer.add("厨2专用", source4);
+        if (qiangou_codes.Count > 1)
+          printer.add("签购单", qiangou_codes);
+        if (qiantai_codes.Count > 1)
+          printer.add("前台专用", qiantai_codes);
+        if (chu1_codes.Count > 1)
+          printer.add("厨1专用(带菜号)", chu1_codes);
+        if (chu2_codes.Count > 1)
+          printer.add("厨2专用", chu2_codes);
+
         printer.print();
       }
       else
       {
         // In this layout, code_2 and code_3 of every entry are joined with ";" and a leading
         // separator. For example, codes "12" and "7" give ";12;7".
-        JArray jarray = (JArray)await request.get_daoyin(username, passwd, (string)this.m_today_obj["id"], "商家联");
-        string r = "";
-        JToken jtoken = this.m_today_obj["ride_fee"];
-        foreach (JObject jobject in jarray)
+        JArray daoyin = await request.get_daoyin(username, passwd, (string)this.m_today_obj["id"], "商家联");
+        string codes = "";
+        JToken ride_fee = this.m_today_obj["ride_fee"];
+        foreach (JObject jobject in daoyin)
         {
           if (!string.IsNullOrEmpty((string)jobject["orderee_code_2"]))
           {
-            string str4 = (string)jobject["orderee_code_2"];
-            if (str4 != "0" && !(str4 == string.Empty))
-              r = string.Format("{0};{1}", r, jobject["orderee_code_2"]);
+            if ((string)jobject["orderee_code_2"] != "0")
+              codes = string.Format("{0};{1}", codes, jobject["orderee_code_2"]);
           }
           if (!string.IsNullOrEmpty((string)jobject["orderee_code_3"]))
           {
-            string str4 = (string)jobject["orderee_code_3"];
-            if (str4 != "0" && !(str4 == string.Empty))
-              r = string.Format("{0};{1}", r, jobject["orderee_code_3"]);
+            if ((string)jobject["orderee_code_3"] != "0")
+              codes = string.Format("{0};{1}", codes, jobject["orderee_code_3"]);
           }
         }
 
@@ -637,12 +615,12 @@ namespace WindowsFormsApplication1
         ph.add(0, "page");
         ph.add_text(m_today_obj["sold_time"] + "");
         ph.add_text(m_today_obj["merchant_print_title"] + "");
-        ph.add_text(string.Format("(订号:{0})", (object)m_today_obj["id"]));
+        ph.add_text(string.Format("(订号:{0})", m_today_obj["id"]));
         ph.add_text("");
-        ph.add_text(string.Format("下单时间: {0}", (object)m_today_obj["sold_time"]));
+        ph.add_text(string.Format("下单时间: {0}", m_today_obj["sold_time"]));
         ph.add_text("");
 
-        foreach (JObject jobject in jarray)
+        foreach (JObject jobject in daoyin)
         {
           ph.add_products1(jobject["ticket_detail"]);
           ph.add_text("");
@@ -654,33 +632,33 @@ namespace WindowsFormsApplication1
 
         ph.add_text("");
         ph.add_text(" " + (string)m_today_obj["shop_name"]);
-        ph.add_text(string.Format("地址: {0}", (object)m_today_obj["shop_address"]));
-        ph.add_text(string.Format("电话: {0}", (object)m_today_obj["shop_telephone"]));
+        ph.add_text(string.Format("地址: {0}", m_today_obj["shop_address"]));
+        ph.add_text(string.Format("电话: {0}", m_today_obj["shop_telephone"]));
         ph.add_text("");
 
         // The delivery block prints only when ride_fee is present, non-empty and not "0".
-        if (jtoken != null && (string)jtoken != "0" && ((string)jtoken).Length > 0)
+        if (ride_fee != null && (string)ride_fee != "0" && ((string)ride_fee).Length > 0)
         {
           ph.add_text("^^^配送信息^^^");
           ph.add_text("");
-          // Numbering shifts with the delivery code. With r empty the fee is item 1 and the
-          // payment line item 2; with r set they are 2 and 3.
+          // Numbering shifts with the delivery code. With codes empty the fee is item 1 and the
+          // payment line item 2; with codes set they are 2 and 3.
           int i = 1;
-          if (r != "")
+          if (codes != "")
           {
-            ph.add_text(string.Format("     配送号{0}: {1}", (object)i, (object)r));
+            ph.add_text(string.Format("     配送号{0}: {1}", i, codes));
             ++i;
           }
-          string text1 = (string)jtoken == "" ? "0" : (string)jtoken;
-          ph.add_text(string.Format("     配送费{0}: {1}元", (object)i, (object)text1));
+          string fee = (string)ride_fee == "" ? "0" : (string)ride_fee;
+          ph.add_text(string.Format("     配送费{0}: {1}元", i, fee));
           ++i;
-          JToken jtoken1 = this.m_today_obj["is_payed"];
+          JToken is_payed = this.m_today_obj["is_payed"];
           // Only is_payed equal to "1" prints the paid line. A missing value or any other value
           // prints the unpaid line with the fee amount.
-          if (jtoken1 != null && "1" == (string)jtoken1)
-            ph.add_text(string.Format("     快速{0}: (您已在捷送通App上支付配送费)", (object)i, (object)text1));
+          if (is_payed != null && "1" == (string)is_payed)
+            ph.add_text(string.Format("     快速{0}: (您已在捷送通App上支付配送费)", i, fee));
           else
-            ph.add_text(string.Format("     快速{0}: 配送未支付(需为配送人员代垫{1}元)", (object)i, (object)text1));
+            ph.add_text(string.Format("     快速{0}: 配送未支付(需为配送人员代垫{1}元)", i, fee));
           ph.add_text("");
           ph.add_text(" " + (string)this.m_today_obj["orderee_name"]);
           ph.add_text(" " + (string)this.m_today_obj["orderee_mobile"]);
@@ -688,29 +666,29 @@ namespace WindowsFormsApplication1
           ph.add_text("");
           ph.add_text("尾号请勿告知");
           if (this.m_today_obj["orderee_order_remark"] != null && this.m_today_obj["orderee_order_remark"] + "" != "")
-            ph.add_text(string.Format("备注: {0}", (object)this.m_today_obj["orderee_order_remark"]));
-          ph.add_text(string.Format("配送时间: {0}", (object)this.m_today_obj["orderee_time"]));
+            ph.add_text(string.Format("备注: {0}", this.m_today_obj["orderee_order_remark"]));
+          ph.add_text(string.Format("配送时间: {0}", this.m_today_obj["orderee_time"]));
         }
 
         if (this.m_today_obj["hongbao_youhui"] != null && this.m_today_obj["hongbao_youhui"] + "" != "0" && this.m_today_obj["hongbao_youhui"] + "" != "")
-          ph.add_text(string.Format("红包优惠: ¥{0}", (object)this.m_today_obj["hongbao_youhui"]));
-        ph.add_text(string.Format("本单收入: ¥{0}", (object)this.m_today_obj["should_amount_command"]));
+          ph.add_text(string.Format("红包优惠: ¥{0}", this.m_today_obj["hongbao_youhui"]));
+        ph.add_text(string.Format("本单收入: ¥{0}", this.m_today_obj["should_amount_command"]));
         ph.add_text("");
         ph.add_text("实收：[x]现金 [x]刷卡 [x]支付宝 [x]已支付");
         ph.add_text("");
         ph.add_text("比划联");
         ph.add_text("--------------------------------------------");
         ph.add_text("");
-        string s = this.m_today_obj["sold_time"] + "";
-        ph.add_text(string.Format("下单时间: {0}", (object)s));
-        ph.add_text(string.Format("订单号: {0}", (object)this.m_today_obj["id"]));
+        ph.add_text(string.Format("下单时间: {0}", this.m_today_obj["sold_time"] + ""));
+        ph.add_text(string.Format("订单号: {0}", this.m_today_obj["id"]));
 
         // The income request is awaited before printing, so the ticket does not print until that
         // call returns.
         if (m_print_shouru)
         {
-          int num = await request.add_todayShouru(m_username, m_passwd);
+          await request.add_todayShouru(m_username, m_passwd);
         }
+
         ph.print();
       }
     }
@@ -752,87 +730,88 @@ namespace WindowsFormsApplication1
         }
         else
           product.old_three = "";
-        string str1 = (string)o["team_prop"];
-        string str2 = (string)o["can_buy_num"];
-        string str3 = (string)o["team_price"];
-        string str4 = (string)o["xg_attr"];
-        string str5 = (string)o["xg_price"];
-        string str6 = (string)o["xs_attr"];
+        string team_prop = (string)o["team_prop"];
+        string can_buy_num = (string)o["can_buy_num"];
+        string team_price = (string)o["team_price"];
+        string xg_attr = (string)o["xg_attr"];
+        string xg_price = (string)o["xg_price"];
+        string xs_attr = (string)o["xs_attr"];
         // discount and team_price are converted for every product, not only for team_prop "3". A
         // null or non-numeric value throws here, and the catch below shows a message box and
         // rethrows.
-        double num1 = Convert.ToDouble((string)o["discount"]);
-        string str7 = (string)o["discount_attr"];
-        double num2 = Convert.ToDouble(str3);
+        double discount = Convert.ToDouble((string)o["discount"]);
+        string discount_attr = (string)o["discount_attr"];
+        double price = Convert.ToDouble(team_price);
         // Discounted price example: team_price "20" and discount "0.8" give 16, shown as "8折".
-        double num3 = num2 * num1;
+        double discount_price = price * discount;
         // team_prop selects the promotion. "0" with a non-zero can_buy_num is a purchase limit;
         // "1" is a limit with an extra price; "2" is a time-limited price; "3" is a discount.
         // Anything else has no promotion.
-        if (str1 == "0" && str2 != "0")
+        if (team_prop == "0" && can_buy_num != "0")
         {
-          product.m_huodong = string.Format("限购{0}份", str2);
-          product.m_price = str3;
+          product.m_huodong = string.Format("限购{0}份", can_buy_num);
+          product.m_price = team_price;
           product.m_team_price = "";
         }
-        else if (str1 == "1")
+        else if (team_prop == "1")
         {
-          product.m_huodong = string.Format("限购{0}，超出按原价", str4);
+          product.m_huodong = string.Format("限购{0}，超出按原价", xg_attr);
           // An xg_price of zero means no separate price, so team_price is used as the price and
           // m_team_price stays empty.
-          if ((double)float.Parse(str5) == 0.0)
+          if (float.Parse(xg_price) == 0.0)
           {
-            product.m_price = str3;
+            product.m_price = team_price;
             product.m_team_price = "";
           }
           else
           {
-            product.m_price = str5;
-            product.m_team_price = str3;
+            product.m_price = xg_price;
+            product.m_team_price = team_price;
           }
         }
-        else if (str1 == "2")
+        else if (team_prop == "2")
         {
-          product.m_huodong = string.Format("限时限价，截止{0}", tm2date(str6));
+          product.m_huodong = string.Format("限时限价，截止{0}", tm2date(xs_attr));
           product.m_price = (string)o["xs_price"];
-          product.m_team_price = str3;
+          product.m_team_price = team_price;
         }
-        else if (str1 == "3")
+        else if (team_prop == "3")
         {
-          if (str7 == "" || str7 == "0")
-            product.m_huodong = string.Format("{0}折", 10.0 * num1);
+          if (discount_attr == "" || discount_attr == "0")
+            product.m_huodong = string.Format("{0}折", 10.0 * discount);
           else
-            product.m_huodong = string.Format("{0}折，限购{1}，超出按原价", 10.0 * num1, str7);
-          product.m_price = string.Format("{0}", num3);
-          product.m_team_price = str3;
+            product.m_huodong = string.Format("{0}折，限购{1}，超出按原价", 10.0 * discount, discount_attr);
+          product.m_price = string.Format("{0}", discount_price);
+          product.m_team_price = team_price;
         }
         else
         {
           product.m_huodong = "";
-          product.m_price = str3;
+          product.m_price = team_price;
           product.m_team_price = "";
         }
         product.m_prop.m_id = (string)o["id"];
         Console.WriteLine((string)o["id"]);
         product.m_prop.m_username = m_username;
         product.m_prop.m_passwd = m_passwd;
-        ((Control)product.m_prop).Text = (string)o["title"];
+        product.m_prop.Text = (string)o["title"];
         product.m_prop.m_begin = tm2date((string)o["begin_time"]);
         product.m_prop.m_end = tm2date((string)o["end_time"]);
         product.m_prop.m_xg_attr = (string)o["xg_attr"];
         product.m_prop.m_xg_price = (string)o["xg_price"];
-        string str8 = (string)o["xs_attr"];
-        Console.WriteLine("xs_attr " + str8);
+        string xs_end = (string)o["xs_attr"];
+        Console.WriteLine("xs_attr " + xs_end);
         // If xs_attr is "0" or empty, the end date defaults to one month from today in yyyy-MM-dd.
-        if ("0" == str8 || str8 == "")
+        if ("0" == xs_end || xs_end == "")
         {
           var m = DateTime.Now;
           m = m.AddMonths(1);
-          str8 = m.ToString("yyyy-MM-dd");
+          xs_end = m.ToString("yyyy-MM-dd");
         }
         else
-          str8 = tm2date((string)o["xs_attr"]);
-        product.m_prop.m_xs_attr = str8;
+          xs_end = tm2date((string)o["xs_attr"]);
+        product.m_prop.m_xs_attr = xs_end;
+
         product.m_prop.m_xs_price = (string)o["xs_price"];
         product.m_prop.m_discount = (string)o["discount"];
         product.m_prop.m_discount_attr = (string)o["discount_attr"];
@@ -853,11 +832,12 @@ namespace WindowsFormsApplication1
     /// </summary>
     private string fix(string s)
     {
-      int num = 25;
+      int width = 25;
       int length = Encoding.Default.GetBytes(s).Length;
-      if (num > length)
-        return s + new string(' ', num - Encoding.Default.GetBytes(s).Length);
+      if (width > length)
+        return s + new string(' ', width - length);
       return s;
+
     }
     /// <summary>
     /// Category items are fetched one request at a time and cached by category id before
@@ -880,7 +860,6 @@ namespace WindowsFormsApplication1
           }
         }
         this.flush_product_comp(rep["cat"].ToString());
-        rep = (JObject)null;
       }
       else
       {
@@ -938,11 +917,11 @@ namespace WindowsFormsApplication1
 
       this.load_config();
       if (this.m_title != "")
-        this.set_name((string)this.m_title);
+        this.set_name(this.m_title);
 
 
       this.set_thumb();
-      this.thumb_pic.Image = (Image)Resources.default1;
+      this.thumb_pic.Image = Resources.default1;
       if (SqliteHelper.get_hongdian() != null)
       {
         this.daijie_label.Text = SqliteHelper.get_hongdian();
@@ -985,7 +964,7 @@ namespace WindowsFormsApplication1
               this.take_pending(rep);
               if (m_auto_jiedan)
               {
-                if ((int)this.qs_search_com.SelectedIndex == 0)
+                if (this.qs_search_com.SelectedIndex == 0)
                 {
 
                   JArray rideList = JArray.Parse(await request.get_rideList(m_username, m_passwd));
@@ -1006,7 +985,7 @@ namespace WindowsFormsApplication1
                 }
               }
 
-              if ((int)this.qs_search_com.SelectedIndex == 0 && m_auto_jiedan)
+              if (this.qs_search_com.SelectedIndex == 0 && m_auto_jiedan)
               {
                 Console.WriteLine("批量订单");
 
@@ -1016,7 +995,7 @@ namespace WindowsFormsApplication1
                 foreach (JObject jobject in arr)
                 {
                   Console.WriteLine("开始调度");
-                  JObject o = (JObject)(await request.curr_order2(this.m_username, this.m_passwd, this.m_se.m_pid, (string)jobject["id"]));
+                  JObject o = await request.curr_order2(this.m_username, this.m_passwd, this.m_se.m_pid, (string)jobject["id"]);
                   Console.WriteLine("结束调度");
                   if ((string)o["resultCode"] == "1")
                   {
@@ -1063,22 +1042,15 @@ namespace WindowsFormsApplication1
             {
               JToken cat = product_rep["cat"];
               this.unbaojing();
-              JObject rep = (JObject)null;
-              // curr_num stays -1 when no server category has the selected id. That is the same
-              // value as REXIAO.
-              int curr_num = -1;
+              // curr_num stays REXIAO when no server category has the selected id.
+              int curr_num = REXIAO;
               // product_label.Tag holds the selected category id, or "下架" for the delisted view.
               string curr_cat = this.product_label.Tag.ToString();
-              string usename;
-              string regex;
               if (curr_cat == "下架")
               {
-                usename = this.m_username;
-                regex = this.m_passwd;
-                string cat_string = await this.m_se.request_string(usename, regex);
+                string cat_string = await this.m_se.request_string(this.m_username, this.m_passwd);
                 // XIAJIA (-2) in place of a category count marks the delisted list for take_products.
                 take_products(JArray.Parse(cat_string), XIAJIA);
-                rep = (JObject)null;
               }
               else
               {
@@ -1090,15 +1062,11 @@ namespace WindowsFormsApplication1
                     break;
                   }
                 }
-                usename = this.m_username;
-                regex = this.m_passwd;
-                string cat_string = await this.m_se.request_string(usename, regex, cat_id: curr_cat);
+                string cat_string = await this.m_se.request_string(this.m_username, this.m_passwd, cat_id: curr_cat);
                 this.take_products(JArray.Parse(cat_string), curr_num);
-                rep = (JObject)null;
               }
               this.flush_product_comp(cat.ToString());
 
-              product_rep = (JObject)null;
             }
             else
             {
@@ -1129,8 +1097,8 @@ namespace WindowsFormsApplication1
     private void init_order_grid()
     {
       this.order_dt.Columns.Add("oid", typeof(string));
-      this.order_bs.DataSource = (object)this.order_dt;
-      this.order_grid.DataSource = (object)this.order_bs;
+      this.order_bs.DataSource = this.order_dt;
+      this.order_grid.DataSource = this.order_bs;
       this.order_grid.Columns[0].HeaderText = "订单";
       this.order_grid.Columns[0].Width = 60;
       this.order_grid.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -1148,71 +1116,69 @@ namespace WindowsFormsApplication1
     {
       this.m_product.Clear();
       this.product_dt.Clear();
-      DataRow row = this.product_dt.NewRow();
-      DataTable dataTable = this.product_dt.Clone();
-      List<Product.Product> products1 = new List<Product.Product>();
-      List<Product.Product> products2 = new List<Product.Product>();
-      List<Product.Product> products3 = new List<Product.Product>();
-      foreach (JObject jobject1 in JArray.Parse(cat_string))
+      DataTable cat_rows = this.product_dt.Clone();
+      List<Product.Product> rexiao = new List<Product.Product>();
+      List<Product.Product> xiajia = new List<Product.Product>();
+      List<Product.Product> quanbu = new List<Product.Product>();
+      foreach (JObject cat in JArray.Parse(cat_string))
       {
-        if ((string)jobject1["type"] == "全部分类")
+        if ((string)cat["type"] == "全部分类")
           continue;
 
         // Every category except 全部分类 must already be cached in m_product_string by flush_product,
         // or this lookup throws KeyNotFoundException.
-        string str = this.m_product_string[(string)jobject1["id"]];
-        JArray jarray = JArray.Parse(str);
-        List<Product.Product> products4 = new List<Product.Product>();
-        foreach (JObject jobject2 in jarray)
+        JArray items = JArray.Parse(this.m_product_string[(string)cat["id"]]);
+        List<Product.Product> cat_products = new List<Product.Product>();
+        foreach (JObject item in items)
         {
-          Product.Product product = this.create_product(jobject2);
-          products3.Add(product);
+          Product.Product product = this.create_product(item);
+          quanbu.Add(product);
           // Products with status "2" go only to 下架 and 全部. All others go to their category, and
           // also to 热销 when index_rec is "Y". A category's count therefore excludes delisted
           // items.
-          if ((string)jobject2["status"] == "2")
+          if ((string)item["status"] == "2")
           {
-            products2.Add(product);
+            xiajia.Add(product);
           }
           else
           {
-            products4.Add(product);
-            if ((string)jobject2["index_rec"] == "Y")
-              products1.Add(product);
+            cat_products.Add(product);
+            if ((string)item["index_rec"] == "Y")
+              rexiao.Add(product);
           }
         }
-        this.m_product.Add((string)jobject1["id"], products4);
-        DataRow dataRow = dataTable.NewRow();
-        dataRow["type"] = (object)(string)jobject1["type"];
-        dataRow["num"] = (object)products4.Count;
-        dataRow["id"] = (object)(string)jobject1["id"];
-        dataTable.Rows.Add(dataRow);
+        this.m_product.Add((string)cat["id"], cat_products);
+        DataRow dataRow = cat_rows.NewRow();
+        dataRow["type"] = (string)cat["type"];
+        dataRow["num"] = cat_products.Count;
+        dataRow["id"] = (string)cat["id"];
+        cat_rows.Rows.Add(dataRow);
       }
-      this.m_product.Add("热销", products1);
-      this.m_product.Add("下架", products2);
-      this.m_product.Add("全部", products3);
+      this.m_product.Add("热销", rexiao);
+      this.m_product.Add("下架", xiajia);
+      this.m_product.Add("全部", quanbu);
       DataRow row1 = this.product_dt.NewRow();
-      row1["type"] = (object)"全部";
-      row1["num"] = (object)products3.Count;
-      row1["id"] = (object)"全部";
+      row1["type"] = "全部";
+      row1["num"] = quanbu.Count;
+      row1["id"] = "全部";
       this.product_dt.Rows.Add(row1);
       DataRow row2 = this.product_dt.NewRow();
-      row2["type"] = (object)"热销";
-      row2["num"] = (object)products1.Count;
-      row2["id"] = (object)"热销";
+      row2["type"] = "热销";
+      row2["num"] = rexiao.Count;
+      row2["id"] = "热销";
       this.product_dt.Rows.Add(row2);
-      foreach (DataRow dataRow in (InternalDataCollectionBase)dataTable.Rows)
+      foreach (DataRow dataRow in cat_rows.Rows)
         this.product_dt.ImportRow(dataRow);
       DataRow row3 = this.product_dt.NewRow();
-      row3["type"] = (object)"下架";
-      row3["num"] = (object)products2.Count;
-      row3["id"] = (object)"下架";
+      row3["type"] = "下架";
+      row3["num"] = xiajia.Count;
+      row3["id"] = "下架";
       this.product_dt.Rows.Add(row3);
       // Selecting row 0 and calling the click handler directly makes 全部 the category shown after
       // every rebuild.
       this.product_grid.Rows[0].Selected = true;
       DataGridViewCellEventArgs e = new DataGridViewCellEventArgs(0, 0);
-      this.product_grid_CellClick((object)null, e);
+      this.product_grid_CellClick(null, e);
     }
     /// <summary>
     /// Column indexes follow the order of the Add calls. The id column is hidden but stays in each
@@ -1223,8 +1189,8 @@ namespace WindowsFormsApplication1
       this.product_dt.Columns.Add("type", typeof(string));
       this.product_dt.Columns.Add("num", typeof(int));
       this.product_dt.Columns.Add("id", typeof(string));
-      this.product_bs.DataSource = (object)this.product_dt;
-      this.product_grid.DataSource = (object)this.product_bs;
+      this.product_bs.DataSource = this.product_dt;
+      this.product_grid.DataSource = this.product_bs;
       this.product_grid.Columns[0].HeaderText = "分类";
       this.product_grid.Columns[0].Width = 60;
       this.product_grid.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -1283,7 +1249,7 @@ namespace WindowsFormsApplication1
     }
     private void log_label_Click(object sender, EventArgs e)
     {
-      this.log_btn_Click((object)null, (EventArgs)null);
+      this.log_btn_Click(null, null);
     }
     private void logo_btn_Click(object sender, EventArgs e)
     {
@@ -1291,7 +1257,7 @@ namespace WindowsFormsApplication1
     }
     private void logo_btn_MouseEnter(object sender, EventArgs e)
     {
-      this.logo_btn.BackgroundImage = (Image)Resources.logo_2;
+      this.logo_btn.BackgroundImage = Resources.logo_2;
     }
   }
 }
