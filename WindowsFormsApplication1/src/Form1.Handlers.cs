@@ -149,16 +149,14 @@ namespace WindowsFormsApplication1
             if (this.m_order_date.ToString("yyyy-MM-dd") != DateTime.Now.ToString("yyyy-MM-dd"))
             {
                 this.m_order_date = this.m_order_date.AddDays(1.0);
-                string nm_order_date = this.m_order_date.ToString("yyyy-MM-dd");
-                this.order_flush(nm_order_date);
+                this.order_flush(this.m_order_date.ToString("yyyy-MM-dd"));
             }
         }
 
         private void order_p_btn_Click(object sender, EventArgs e)
         {
             this.m_order_date = this.m_order_date.AddDays(-1.0);
-            string nm_order_date = this.m_order_date.ToString("yyyy-MM-dd");
-            this.order_flush(nm_order_date);
+            this.order_flush(this.m_order_date.ToString("yyyy-MM-dd"));
         }
 
         private void play_confirmreach()
@@ -276,7 +274,7 @@ namespace WindowsFormsApplication1
             this.product_panel.ColumnCount = 1;
             this.product_panel.RowStyles.Clear();
             this.product_panel.ColumnStyles.Clear();
-            this.product_panel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, (float)(sample.Width + 15)));
+            this.product_panel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, sample.Width + 15));
             this.product_panel.Controls.Clear();
             // Every category id in the grid must be a key in m_product, or the indexer throws
             // KeyNotFoundException. An empty list leaves the panel empty.
@@ -289,7 +287,8 @@ namespace WindowsFormsApplication1
             for (int i = 0; i < list.Count; i++)
             {
                 this.product_panel.RowCount++;
-                this.product_panel.RowStyles.Add(new RowStyle(SizeType.Absolute, (float)sample.Height));
+                this.product_panel.RowStyles.Add(new RowStyle(SizeType.Absolute, sample.Height));
+
                 this.product_panel.Controls.Add(list[i], 0, i);
             }
             this.product_panel.Refresh();
@@ -352,16 +351,16 @@ namespace WindowsFormsApplication1
         /// </summary>
         private bool check_tel(string tel)
         {
-            Regex re = new Regex(@"^\d{7}$");
+            Regex re7 = new Regex(@"^\d{7}$");
             Regex re8 = new Regex(@"^\d{8}$");
             Regex re10 = new Regex(@"^\d{10}$");
             Regex re11 = new Regex(@"^\d{11}$");
             Regex re12 = new Regex(@"^\d{12}$");
-            Regex re377 = new Regex(@"^\d{3}-\d{7}$");
-            Regex re368 = new Regex(@"^\d{3}-\d{8}$");
-            Regex re477 = new Regex(@"^\d{4}-\d{7}$");
-            Regex re477_1 = new Regex(@"^\d{4}-\d{8}$");
-            if (re.IsMatch(tel) || re8.IsMatch(tel) || re10.IsMatch(tel) || re11.IsMatch(tel) || re12.IsMatch(tel) || re377.IsMatch(tel) || re368.IsMatch(tel) || re477.IsMatch(tel) || re477_1.IsMatch(tel))
+            Regex re3_7 = new Regex(@"^\d{3}-\d{7}$");
+            Regex re3_8 = new Regex(@"^\d{3}-\d{8}$");
+            Regex re4_7 = new Regex(@"^\d{4}-\d{7}$");
+            Regex re4_8 = new Regex(@"^\d{4}-\d{8}$");
+            if (re7.IsMatch(tel) || re8.IsMatch(tel) || re10.IsMatch(tel) || re11.IsMatch(tel) || re12.IsMatch(tel) || re3_7.IsMatch(tel) || re3_8.IsMatch(tel) || re4_7.IsMatch(tel) || re4_8.IsMatch(tel))
                 return true;
             return false ;
         }
@@ -440,20 +439,20 @@ namespace WindowsFormsApplication1
                 System.Windows.Forms.MessageBox.Show("返回数据有误", "订单 " + m_today_oid);
                 return;
             }
-            string m_today_nb = "";
+            string today_nb = "";
             // Only the last two characters of the order id are shown, so "100523" shows as "#23".
             // Ids of one or two characters are shown whole.
             if (m_today_oid.Length > 2)
-                m_today_nb = m_today_oid.Substring(m_today_oid.Length - 2, 2);
-            else m_today_nb = m_today_oid;
-            this.tc_add(string.Format("单号: #{0}", m_today_nb), font20b, true);
+                today_nb = m_today_oid.Substring(m_today_oid.Length - 2, 2);
+            else today_nb = m_today_oid;
+            this.tc_add(string.Format("单号: #{0}", today_nb), font20b, true);
             this.tc_add("");
             this.tc_add(string.Format("姓名: {0}", ex_name), font16, true);
             this.tc_add(string.Format("电话: {0}", (m_today_obj["mobile"]).ToString()), font16, true);
             this.tc_add(string.Format("地址: {0}", (m_today_obj["ex_address"]).ToString()), font16, true);
             this.tc_add(string.Format("备注: {0}", (m_today_obj["ex_remark"]).ToString()), font16, true);
             this.tc_add(shuxian);
-            this.tc_add(string.Format("商品清单", new object[0]));
+            this.tc_add("商品清单");
             // "list" must be present and be an array. Each item needs team_title, sku_title,
             // quantity and team_price.
             JArray arr = (JArray)m_today_obj["list"];
@@ -475,7 +474,7 @@ namespace WindowsFormsApplication1
                 || (m_today_obj["yhq_type"]).ToString() != "0")
             {
                 this.tc_add(shuxian);
-                this.tc_add(string.Format("其它", new object[0]));
+                this.tc_add("其它");
             }
             if ((m_today_obj["yhq_type"]).ToString().Trim() == "1")
             {
@@ -501,7 +500,7 @@ namespace WindowsFormsApplication1
                 if (arr.Count > 0)
                 {
                     this.tc_add(shuxian);
-                    this.tc_add(string.Format("商品附加", new object[0]));
+                    this.tc_add("商品附加");
                     foreach (JToken tkn in arr)
                     {
                         this.tc_add(string.Format("\t{0}\t¥{1}", fix((tkn["type"]).ToString()), (tkn["fee"]).ToString()), font16, true);
@@ -513,7 +512,7 @@ namespace WindowsFormsApplication1
             if (m_today_obj["service_fee"] != null || m_today_obj["partner_var"] != null || m_today_obj["pack_fee"] != null)
             {
                 this.tc_add(shuxian);
-                this.tc_add(string.Format("商家附加", new object[0]));
+                this.tc_add("商家附加");
             }
             if (m_today_obj["service_fee"] != null)
             {

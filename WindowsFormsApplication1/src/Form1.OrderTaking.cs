@@ -82,16 +82,16 @@ namespace WindowsFormsApplication1
                     JObject jSon = JObject.Parse(s);
                     // new_num is compared as text. If the key is missing, the indexer returns null
                     // and ToString throws.
-                    if (((JObject)jSon)["new_num"].ToString() != "0")
+                    if (jSon["new_num"].ToString() != "0")
                     {
                         play_qishou();
-                        var j = ((JObject)jSon)["orders"] as JArray;
+                        var j = jSon["orders"] as JArray;
                         foreach (JObject o in j)
                         {
                             //刷新显示详情
                             show_order_tab();
 
-                            string orderid = ((JObject)o)["id"].ToString();
+                            string orderid = o["id"].ToString();
                             // Rider tickets go only to the front-desk printer, once per copy in
                             // m_qiantai_num.
                             if (!m_no_print && !m_hujiao_noprint)
@@ -300,12 +300,12 @@ namespace WindowsFormsApplication1
                         }
                     }
                     //设置月
-                    TongJi bus = null;
+                    TongJi tj = null;
                     for (int i = 0; i < 9999; i++)
                     {
                         try
                         {
-                            bus = await m_se.tongji();
+                            tj = await m_se.tongji();
                             break;
                         }
                         catch (Exception e)
@@ -320,7 +320,7 @@ namespace WindowsFormsApplication1
                         }
                     }
                     unbaojing();
-                    set_tongji(bus);
+                    set_tongji(tj);
 
 
                     // Waits m_jiange seconds between polls and refreshes the clock in the status
@@ -338,7 +338,7 @@ namespace WindowsFormsApplication1
                 LogHelper.log("Dowork异常", e);
                 set_status(e.Message);
                 play_error();
-                MessageBox.Show(e.StackTrace.ToString(), e.Message);
+                MessageBox.Show(e.StackTrace, e.Message);
             }
         }
 
@@ -376,11 +376,12 @@ namespace WindowsFormsApplication1
                 {
                     try
                     {
-                        ps = await m_se.get_product_group(((JObject)o)["id"].ToString());
+                        ps = await m_se.get_product_group(o["id"].ToString());
                         // Add throws if a category id is already in the dictionary. Because the
                         // Add is inside the try block, that exception is retried the same way as a
                         // network error.
-                        m_product_string.Add(((JObject)o)["id"].ToString(), ps);
+                        m_product_string.Add(o["id"].ToString(), ps);
+
                         break;
                     }
                     catch (Exception e)

@@ -34,9 +34,8 @@ namespace WindowsFormsApplication1
                         jo = JObject.Parse(result);
                         break;
                     }
-                    catch (Exception ex3)
+                    catch (Exception ex)
                     {
-                        Exception ex = ex3;
                         set_status(string.Format("今日订单重试第{0}次", retry));
                         LogHelper.log("今日订单", ex);
                         // retry > 3 means baojing starts from the fifth failed attempt (retry
@@ -50,12 +49,12 @@ namespace WindowsFormsApplication1
                 }
                 // Runs after the loop whether it ended by success or by running out of attempts.
                 unbaojing();
-                string list = "";
+                string geshi = "";
                 // Plain string comparison, so both dates must be in yyyy-MM-dd form. The
                 // "huizong1" layout is used only when both equal today; a past day or a range uses
                 // "huizong2".
-                if (m_huizong_date1 == m_huizong_date2 && m_huizong_date2 == DateTime.Now.ToString("yyyy-MM-dd")) list = "huizong1"; else list = "huizong2";
-                Printer printer = new Printer(this, m_qiantai_printer, list, Convert.ToInt32(m_qiantai_xinghao), m_print_shouru);
+                if (m_huizong_date1 == m_huizong_date2 && m_huizong_date2 == DateTime.Now.ToString("yyyy-MM-dd")) geshi = "huizong1"; else geshi = "huizong2";
+                Printer printer = new Printer(this, m_qiantai_printer, geshi, Convert.ToInt32(m_qiantai_xinghao), m_print_shouru);
                 printer.m_data = jo;
                 printer.m_huizong_date1 = m_huizong_date1;
                 printer.m_huizong_date2 = m_huizong_date2;
@@ -89,9 +88,8 @@ namespace WindowsFormsApplication1
                             orders = await this.m_se.partner_orderno(datestr, datestr);
                             break;
                         }
-                        catch (Exception ex3)
+                        catch (Exception ex)
                         {
-                            Exception ex = ex3;
                             set_status(string.Format("某日订单重试第{0}次", retry));
                             LogHelper.log("某日订单", ex);
                             if (retry > 3)
@@ -122,9 +120,8 @@ namespace WindowsFormsApplication1
                                         d = await this.m_se.porderinfo(o);
                                         break;
                                     }
-                                    catch (Exception ex2)
+                                    catch (Exception e)
                                     {
-                                        Exception e = ex2;
                                         set_status(string.Format("今日订单重试第{0}次", retry));
                                         LogHelper.log("今日订单", e);
                                         if (retry > 3)
@@ -135,8 +132,7 @@ namespace WindowsFormsApplication1
                                     }
                                 }
                                 unbaojing();
-                                string ds = d.ToString();
-                                SqliteHelper.set_content(this.m_se.m_pid, o, ds);
+                                SqliteHelper.set_content(this.m_se.m_pid, o, d.ToString());
                             }
                         }
                     }
@@ -160,8 +156,8 @@ namespace WindowsFormsApplication1
                 await this.flush_product();
                 await this.flush_qishou();
                 // Lists orders for m_order_date, not necessarily today.
-                string dt2 = this.m_order_date.ToString("yyyy-MM-dd");
-                order_flush(dt2);
+                order_flush(this.m_order_date.ToString("yyyy-MM-dd"));
+
                 set_thumb();
                 initing_label.Visible = false;
                 // Reached only when every step above succeeds; after an exception m_initing stays
@@ -174,9 +170,8 @@ namespace WindowsFormsApplication1
                     run_btn_Click(null, null);
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
-                Exception ex = ex3;
                 LogHelper.log("初始化", ex);
                 MessageBox.Show(ex.Message + ex.StackTrace);
             }
