@@ -175,7 +175,7 @@ namespace WindowsFormsApplication1
             }
             m_y += 10;
             pr_line(fBody);
-            pr_string(string.Format("商品清单"), fShou, "<");
+            pr_string("商品清单", fShou, "<");
             JArray list = (JArray)m_data["spqd"];
             foreach (JToken t in list) {
                 m_y += 6;
@@ -185,7 +185,7 @@ namespace WindowsFormsApplication1
             }
             m_y += 10;
             pr_line(fBody);
-            pr_string(string.Format("其它"), fSession, "<");
+            pr_string("其它", fSession, "<");
 
             pr_string("餐盒费", fBody, x0, false);
             pr_string("¥" + m_data["pack_fee"].ToString(), fBody, x1, true);
@@ -331,7 +331,7 @@ namespace WindowsFormsApplication1
             if (m_data["addition"] != null && m_data["addition"].ToString().Trim() != "")
             {
                 list = (JArray)m_data["addition"];
-                if (((JContainer)list).Count > 0)
+                if (list.Count > 0)
                 {
                     pr_line(fBody);
                     pr_string("商品附加", fSession, "<");
@@ -466,7 +466,7 @@ namespace WindowsFormsApplication1
                 _created = m_data["dateline"].ToString();
             }
             
-            bool is_quick = _name == "快速呼叫" ? true : false;
+            bool is_quick = _name == "快速呼叫";
             int imgWidth = pr_image(@"locale/logo.png");
             string id = "";
             // Ids of two characters or fewer are shown whole, so short ids cannot make Substring
@@ -510,9 +510,9 @@ namespace WindowsFormsApplication1
             // Only the first 3 characters of the address are kept.
             if (_address.Length > 3)
                 _address = string.Format("{0}****", _address.Substring(0, 3));
-            pr_string(string.Format("{0}", _name), fPhone, "^");
-            pr_string(string.Format("{0}", _mobile), fPhone, "^");
-            pr_string(string.Format("{0}", _address), fPhone, "^");
+            pr_string(_name, fPhone, "^");
+            pr_string(_mobile, fPhone, "^");
+            pr_string(_address, fPhone, "^");
         }
 
         /// <summary>
@@ -573,9 +573,10 @@ namespace WindowsFormsApplication1
         {
             // Dash count from the width: 210 / (11 × 0.79) = 24.2, truncated to 24, minus 1, gives
             // 23 dashes on the 58 mm layout and 31 on 80 mm.
-            int style = (int)(m_width / ((int)f.Size * m_charBei)) - 1;
+            int dashes = (int)(m_width / ((int)f.Size * m_charBei)) - 1;
             StringBuilder sb = new StringBuilder();
-            for (int i = 0; i < style; i++)
+            for (int i = 0; i < dashes; i++)
+
             {
                 sb.Append('-');
             }

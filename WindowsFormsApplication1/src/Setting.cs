@@ -60,11 +60,11 @@ namespace WindowsFormsApplication1
             st_lunxun_tr.Value = int.Parse(SqliteHelper.get_param("lunxun"));
             // Setting Checked to true here runs st_auto_run_ck_CheckedChanged. Opening the dialog
             // with auto_run at 1 therefore rewrites the startup shortcut.
-            st_auto_run_ck.Checked = int.Parse(SqliteHelper.get_param("auto_run")) == 1 ? true : false;
-            st_auto_jiedan_ck.Checked = int.Parse(SqliteHelper.get_param("auto_jiedan")) == 1 ? true : false;
-            st_print_shouru_ck.Checked = int.Parse(SqliteHelper.get_param("print_shouru")) == 1 ? true : false;
-            st_show_daijie_ck.Checked = int.Parse(SqliteHelper.get_param("show_daijie")) == 1 ? true : false;
-            st_jingyin_ck.Checked = int.Parse(SqliteHelper.get_param("jingyin")) == 1 ? true : false;
+            st_auto_run_ck.Checked = int.Parse(SqliteHelper.get_param("auto_run")) == 1;
+            st_auto_jiedan_ck.Checked = int.Parse(SqliteHelper.get_param("auto_jiedan")) == 1;
+            st_print_shouru_ck.Checked = int.Parse(SqliteHelper.get_param("print_shouru")) == 1;
+            st_show_daijie_ck.Checked = int.Parse(SqliteHelper.get_param("show_daijie")) == 1;
+            st_jingyin_ck.Checked = int.Parse(SqliteHelper.get_param("jingyin")) == 1;
             
             qiantai_printer_combo.Text = SqliteHelper.get_param("qiantai_printer");
             chu1_printer_combo.Text = SqliteHelper.get_param("chu1_printer");
@@ -74,17 +74,17 @@ namespace WindowsFormsApplication1
             chu1_xinghao_combo.Text = SqliteHelper.get_param("chu1_xinghao");
             chu2_xinghao_combo.Text = SqliteHelper.get_param("chu2_xinghao");
 
-            qiantai_ck.Checked = int.Parse(SqliteHelper.get_param("qiantai_ck")) == 1 ? true : false;
-            chu1_ck.Checked = int.Parse(SqliteHelper.get_param("chu1_ck")) == 1 ? true : false;
-            chu2_ck.Checked = int.Parse(SqliteHelper.get_param("chu2_ck")) == 1 ? true : false;
+            qiantai_ck.Checked = int.Parse(SqliteHelper.get_param("qiantai_ck")) == 1;
+            chu1_ck.Checked = int.Parse(SqliteHelper.get_param("chu1_ck")) == 1;
+            chu2_ck.Checked = int.Parse(SqliteHelper.get_param("chu2_ck")) == 1;
             qiantai_num.Value = int.Parse(SqliteHelper.get_param("qiantai_num"));
             chu1_num.Value = int.Parse(SqliteHelper.get_param("chu1_num"));
             chu2_num.Value = int.Parse(SqliteHelper.get_param("chu2_num"));
             // Loaded after the three station boxes on purpose. When no_print is 1, its handler
             // unchecks and disables them, which overrides their stored flags. Loading it earlier
             // would let the station loads re-check boxes under a disabled no_print.
-            no_print_ck.Checked = int.Parse(SqliteHelper.get_param("no_print")) == 1 ? true : false;
-            hujiao_noprint_ck.Checked = int.Parse(SqliteHelper.get_param("hujiao_noprint")) == 1 ? true : false;
+            no_print_ck.Checked = int.Parse(SqliteHelper.get_param("no_print")) == 1;
+            hujiao_noprint_ck.Checked = int.Parse(SqliteHelper.get_param("hujiao_noprint")) == 1;
             
             // CheckedChanged fires only on a change, and the boxes start unchecked. A stored 0
             // therefore never reaches the station handlers, so these blocks do the disabling for
@@ -143,8 +143,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void lunxun_track_ValueChanged(object sender, EventArgs e)
         {
-            String a = st_lunxun_tr.Value.ToString();
-            lunxun_label.Text = a;
+            lunxun_label.Text = st_lunxun_tr.Value.ToString();
         }
 
         private void Setting_Load(object sender, EventArgs e)
@@ -174,7 +173,7 @@ namespace WindowsFormsApplication1
         {
             if (qiantai_ck.Checked)
             {
-                if (qiantai_printer_combo.Text.ToString().Trim() == "" || qiantai_xinghao_combo.Text.ToString().Trim() == "" || qiantai_num.Value == 0)
+                if (qiantai_printer_combo.Text.Trim() == "" || qiantai_xinghao_combo.Text.Trim() == "" || qiantai_num.Value == 0)
                 {
                     MessageBox.Show("打印参数错误");
                     return;
@@ -182,7 +181,7 @@ namespace WindowsFormsApplication1
             }
             if (chu1_ck.Checked)
             {
-                if (chu1_printer_combo.Text.ToString().Trim() == "" || chu1_xinghao_combo.Text.ToString().Trim() == "" || chu1_num.Value == 0)
+                if (chu1_printer_combo.Text.Trim() == "" || chu1_xinghao_combo.Text.Trim() == "" || chu1_num.Value == 0)
                 {
                     MessageBox.Show("打印参数错误");
                     return;
@@ -191,7 +190,7 @@ namespace WindowsFormsApplication1
 
             if (chu2_ck.Checked)
             {
-                if (chu2_printer_combo.Text.ToString().Trim() == "" || chu2_xinghao_combo.Text.ToString().Trim() == "" || chu2_num.Value == 0)
+                if (chu2_printer_combo.Text.Trim() == "" || chu2_xinghao_combo.Text.Trim() == "" || chu2_num.Value == 0)
                 {
                     MessageBox.Show("打印参数错误");
                     return;
@@ -338,9 +337,9 @@ namespace WindowsFormsApplication1
                     Newtonsoft.Json.Linq.JObject o = Newtonsoft.Json.Linq.JObject.Parse(line);
                     o["sname"] = this.sname;
                     o["dateline"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
-                    Printer m_printer = new Printer(this.Parent as Form1, PrinterName, "qiantai", paperWidth, true);
-                    m_printer.m_data = o;
-                    m_printer.print();
+                    Printer printer = new Printer(this.Parent as Form1, PrinterName, "qiantai", paperWidth, true);
+                    printer.m_data = o;
+                    printer.print();
                 }
             }
             catch (Exception ex)
@@ -373,9 +372,9 @@ namespace WindowsFormsApplication1
                     Newtonsoft.Json.Linq.JObject o = Newtonsoft.Json.Linq.JObject.Parse(line);
                     o["sname"] = this.sname;
                     o["dateline"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
-                    Printer m_printer = new Printer(this.Parent as Form1, PrinterName, "chu1", paperWidth, true);
-                    m_printer.m_data = o;
-                    m_printer.print();
+                    Printer printer = new Printer(this.Parent as Form1, PrinterName, "chu1", paperWidth, true);
+                    printer.m_data = o;
+                    printer.print();
                 }
             }
             catch (Exception ex)
@@ -405,9 +404,9 @@ namespace WindowsFormsApplication1
                     Newtonsoft.Json.Linq.JObject o = Newtonsoft.Json.Linq.JObject.Parse(line);
                     o["sname"] = this.sname;
                     o["dateline"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
-                    Printer m_printer = new Printer(this.Parent as Form1, PrinterName, "chu2", paperWidth, true);
-                    m_printer.m_data = o;
-                    m_printer.print();
+                    Printer printer = new Printer(this.Parent as Form1, PrinterName, "chu2", paperWidth, true);
+                    printer.m_data = o;
+                    printer.print();
                 }
             }
             catch (Exception ex)
