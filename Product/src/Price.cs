@@ -25,7 +25,7 @@ namespace Product
         /// </summary>
         private void ok_btn_Click(object sender, EventArgs e)
         {
-            m_price = price_tb.Text.ToString().Trim();
+            m_price = price_tb.Text.Trim();
             int i = m_price.IndexOf(".");
             if (i != -1)
             {
@@ -40,9 +40,9 @@ namespace Product
             // Parsing follows the current culture; any parse failure keeps the dialog open.
             try
             {
-                double x = Convert.ToDouble(m_price);
+                Convert.ToDouble(m_price);
             }
-            catch (Exception ErrorInfo)
+            catch (Exception)
             {
                 MessageBox.Show("请设置有效的价格");
                 return;

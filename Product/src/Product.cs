@@ -551,7 +551,7 @@ namespace Product
             catch (Exception ex)
             {
                 cmd.result = false;
-                cmd.ex = ex.StackTrace.ToString();
+                cmd.ex = ex.StackTrace;
             }
             finally
             {

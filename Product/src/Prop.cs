@@ -42,7 +42,7 @@ namespace Product
         {
             get
             {
-                return this.xg_attr_tb.Text.ToString();
+                return this.xg_attr_tb.Text;
             }
             set
             {
@@ -55,7 +55,7 @@ namespace Product
         {
             get
             {
-                return this.xg_price_tb.Text.ToString();
+                return this.xg_price_tb.Text;
             }
             set
             {
@@ -79,7 +79,7 @@ namespace Product
         {
             get
             {
-                return this.xs_price_tb.Text.ToString();
+                return this.xs_price_tb.Text;
             }
             set
             {
@@ -91,7 +91,7 @@ namespace Product
         {
             get
             {
-                return this.discount_tb.Text.ToString();
+                return this.discount_tb.Text;
             }
             set
             {
@@ -103,7 +103,7 @@ namespace Product
         {
             get
             {
-                return this.discount_attr_tb.Text.ToString();
+                return this.discount_attr_tb.Text;
             }
             set
             {
@@ -163,7 +163,7 @@ namespace Product
 
         private void ok_btn_Click(object sender, EventArgs e)
         {
-            Session _session = new Session();
+            Session session = new Session();
             this.action_label.Visible = true;
             try
             {
@@ -175,13 +175,13 @@ namespace Product
                     if (m_team_prop == "0")
                     {
                         // Switching all promotions off leaves the other snapshots as they were.
-                        _session.login(m_username, m_passwd);
-                        _session.close_huodong(m_id);
+                        session.login(m_username, m_passwd);
+                        session.close_huodong(m_id);
                     }
                     else if (m_team_prop == "1")
                     {
-                        _session.login(m_username, m_passwd);
-                        _session.set_xg(
+                        session.login(m_username, m_passwd);
+                        session.set_xg(
                             m_id, m_xg_attr, m_xg_price
                             );
                         this._xg_attr = m_xg_attr;
@@ -189,8 +189,8 @@ namespace Product
                     }
                     else if (m_team_prop == "2")
                     {
-                        _session.login(m_username, m_passwd);
-                        _session.set_xs(
+                        session.login(m_username, m_passwd);
+                        session.set_xs(
                             m_id, m_xs_attr, m_xs_price
                             );
                         this._xs_attr = m_xs_attr;
@@ -198,8 +198,8 @@ namespace Product
                     }
                     else if (m_team_prop == "3")
                     {
-                        _session.login(m_username, m_passwd);
-                        _session.set_discount(
+                        session.login(m_username, m_passwd);
+                        session.set_discount(
                             m_id, m_discount, m_discount_attr
                             );
                         this._discount = m_discount;
@@ -215,8 +215,8 @@ namespace Product
                     if (_begin != m_begin || _end != m_end)
                     {
                         action_label.Visible = true;
-                        _session.login(m_username, m_passwd);
-                        _session.set_date(
+                        session.login(m_username, m_passwd);
+                        session.set_date(
                             m_id, m_begin, m_end
                             );
                         this._begin = m_begin;
@@ -224,8 +224,8 @@ namespace Product
                     }
                     else if (_xg_attr != m_xg_attr || _xg_price != m_xg_price)
                     {
-                        _session.login(m_username, m_passwd);
-                        _session.set_xg(
+                        session.login(m_username, m_passwd);
+                        session.set_xg(
                             m_id, m_xg_attr, m_xg_price
                             );
                         this._xg_attr = m_xg_attr;
@@ -233,8 +233,8 @@ namespace Product
                     }
                     else if (_xs_attr != m_xs_attr || _xs_price != m_xs_price)
                     {
-                        _session.login(m_username, m_passwd);
-                        _session.set_xs(
+                        session.login(m_username, m_passwd);
+                        session.set_xs(
                             m_id, m_xs_attr, m_xs_price
                             );
                         this._xs_attr = m_xs_attr;
@@ -242,8 +242,8 @@ namespace Product
                     }
                     else if (_discount != m_discount || _discount_attr != m_discount_attr)
                     {
-                        _session.login(m_username, m_passwd);
-                        _session.set_discount(
+                        session.login(m_username, m_passwd);
+                        session.set_discount(
                             m_id, m_discount, m_discount_attr
                             );
                         this._discount = m_discount;

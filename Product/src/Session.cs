@@ -28,7 +28,7 @@ namespace Product
             request.CookieContainer = m_cookie;
             request.Method = "POST";
             request.KeepAlive = true;
-            request.UserAgent = m_useragent; ;
+            request.UserAgent = m_useragent;
             request.Accept = "text/html, application/xhtml+xml, */*";
             request.ContentType = "application/x-www-form-urlencoded";
             request.Referer = m_referer;
@@ -42,7 +42,7 @@ namespace Product
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             if(response.StatusCode != HttpStatusCode.OK)
                 {
-                    throw new Exception(string.Format("HTTP返回{0}",response.StatusCode.ToString()));
+                    throw new Exception(string.Format("HTTP返回{0}",response.StatusCode));
                 }
 
             string result;
@@ -63,7 +63,7 @@ namespace Product
             request.CookieContainer = m_cookie;
             request.Method = "GET";
             request.KeepAlive = true;
-            request.UserAgent = m_useragent; ;
+            request.UserAgent = m_useragent;
             request.Accept = "text/html, application/xhtml+xml, */*";
             request.ContentType = "application/x-www-form-urlencoded";
             request.Referer = m_referer;
@@ -71,7 +71,7 @@ namespace Product
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             if(response.StatusCode != HttpStatusCode.OK)
                 {
-                    throw new Exception(string.Format("HTTP返回{0}",response.StatusCode.ToString()));
+                    throw new Exception(string.Format("HTTP返回{0}",response.StatusCode));
                 }
 
             Console.WriteLine(response.StatusCode.GetTypeCode());
@@ -94,7 +94,7 @@ namespace Product
             request.CookieContainer = m_cookie;
             request.Method = "GET";
             request.KeepAlive = true;
-            request.UserAgent = m_useragent; ;
+            request.UserAgent = m_useragent;
             request.Accept = "text/html, application/xhtml+xml, */*";
             request.ContentType = "application/x-www-form-urlencoded";
             request.Referer = m_referer;
@@ -102,7 +102,7 @@ namespace Product
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             if(response.StatusCode != HttpStatusCode.OK)
                 {
-                    throw new Exception(string.Format("HTTP返回{0}",response.StatusCode.ToString()));
+                    throw new Exception(string.Format("HTTP返回{0}",response.StatusCode));
                 }
 
             Console.WriteLine(response.StatusCode.GetTypeCode());
