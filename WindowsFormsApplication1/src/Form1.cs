@@ -339,13 +339,13 @@ namespace WindowsFormsApplication1
       this.qs_tip_label.Text = "...";
     }
     /// <summary>
-    /// The dialog is cast to Form to maximise it, since PrintPreviewDialog derives from Form.
+    /// The preview opens maximised.
     /// </summary>
     public void preview(PrintDocument pd)
     {
       this.printPreviewDialog1.Document = pd;
-      Form printPreviewDialog1 = (Form)this.printPreviewDialog1;
-      printPreviewDialog1.WindowState = FormWindowState.Maximized;
+      this.printPreviewDialog1.WindowState = FormWindowState.Maximized;
+
       this.printPreviewDialog1.ShowDialog();
     }
     public void set_name(string str)
