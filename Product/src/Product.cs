@@ -543,7 +543,8 @@ namespace Product
                     }
                 }
             }
-            catch (System.Net.WebException we)
+            catch (System.Net.WebException)
+
             {
                 cmd.result = false;
                 cmd.ex = "网络故障";

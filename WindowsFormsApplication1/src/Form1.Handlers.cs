@@ -124,15 +124,16 @@ namespace WindowsFormsApplication1
             
             if (e.RowIndex == -1) return;
             m_today_oid = order_grid.Rows[e.RowIndex].Cells["oid"].Value.ToString();
-            var str = SqliteHelper.get_content(m_pid, m_today_oid);
-            if (string.IsNullOrEmpty(str))
+            var content = SqliteHelper.get_content(m_pid, m_today_oid);
+            if (string.IsNullOrEmpty(content))
             {
                 m_today_oid = "";
                 tc_add("稍后重试");//get_content_failed
             }
             else
             {
-                m_today_obj = JObject.Parse(str);
+                m_today_obj = JObject.Parse(content);
+
                 show_order_info();
             }
         }

@@ -10,8 +10,8 @@ namespace WindowsFormsApplication1
 {
     public partial class Setting : Form
     {
-        private int quit_code = 0;
         private Form1 m_parent;
+
 
         /// <summary>
         /// Paper widths offered for every station. The test prints turn the chosen text into an int
