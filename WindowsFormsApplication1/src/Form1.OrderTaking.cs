@@ -79,14 +79,14 @@ namespace WindowsFormsApplication1
                         }
                     }
                     unbaojing();
-                    JObject jSon = JObject.Parse(s);
+                    JObject json = JObject.Parse(s);
                     // new_num is compared as text. If the key is missing, the indexer returns null
                     // and ToString throws.
-                    if (jSon["new_num"].ToString() != "0")
+                    if (json["new_num"].ToString() != "0")
                     {
                         play_qishou();
-                        var j = jSon["orders"] as JArray;
-                        foreach (JObject o in j)
+                        var orders = json["orders"] as JArray;
+                        foreach (JObject o in orders)
                         {
                             //刷新显示详情
                             show_order_tab();
@@ -365,11 +365,11 @@ namespace WindowsFormsApplication1
             }
             unbaojing();
 
-            JArray jSon = JArray.Parse(s);
+            JArray cats = JArray.Parse(s);
             // The dictionary is cleared first, so each call rebuilds it from the current
             // categories.
             m_product_string.Clear();
-            foreach (JObject o in jSon)
+            foreach (JObject o in cats)
             {
                 string ps = "";
                 for (int i = 0; i < 9999; i++)
