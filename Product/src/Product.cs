@@ -544,7 +544,6 @@ namespace Product
                 }
             }
             catch (System.Net.WebException)
-
             {
                 cmd.result = false;
                 cmd.ex = "网络故障";

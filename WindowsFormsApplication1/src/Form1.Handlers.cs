@@ -133,7 +133,6 @@ namespace WindowsFormsApplication1
             else
             {
                 m_today_obj = JObject.Parse(content);
-
                 show_order_info();
             }
         }
@@ -289,7 +288,6 @@ namespace WindowsFormsApplication1
             {
                 this.product_panel.RowCount++;
                 this.product_panel.RowStyles.Add(new RowStyle(SizeType.Absolute, sample.Height));
-
                 this.product_panel.Controls.Add(list[i], 0, i);
             }
             this.product_panel.Refresh();

@@ -381,7 +381,6 @@ namespace WindowsFormsApplication1
                         // Add is inside the try block, that exception is retried the same way as a
                         // network error.
                         m_product_string.Add(o["id"].ToString(), ps);
-
                         break;
                     }
                     catch (Exception e)

@@ -157,7 +157,6 @@ namespace WindowsFormsApplication1
                 await this.flush_qishou();
                 // Lists orders for m_order_date, not necessarily today.
                 order_flush(this.m_order_date.ToString("yyyy-MM-dd"));
-
                 set_thumb();
                 initing_label.Visible = false;
                 // Reached only when every step above succeeds; after an exception m_initing stays

@@ -345,7 +345,6 @@ namespace WindowsFormsApplication1
     {
       this.printPreviewDialog1.Document = pd;
       this.printPreviewDialog1.WindowState = FormWindowState.Maximized;
-
       this.printPreviewDialog1.ShowDialog();
     }
     public void set_name(string str)
@@ -587,7 +586,6 @@ namespace WindowsFormsApplication1
           printer.add("厨1专用(带菜号)", chu1_codes);
         if (chu2_codes.Count > 1)
           printer.add("厨2专用", chu2_codes);
-
         printer.print();
       }
       else
@@ -688,7 +686,6 @@ namespace WindowsFormsApplication1
         {
           await request.add_todayShouru(m_username, m_passwd);
         }
-
         ph.print();
       }
     }
@@ -811,7 +808,6 @@ namespace WindowsFormsApplication1
         else
           xs_end = tm2date((string)o["xs_attr"]);
         product.m_prop.m_xs_attr = xs_end;
-
         product.m_prop.m_xs_price = (string)o["xs_price"];
         product.m_prop.m_discount = (string)o["discount"];
         product.m_prop.m_discount_attr = (string)o["discount_attr"];
@@ -837,7 +833,6 @@ namespace WindowsFormsApplication1
       if (width > length)
         return s + new string(' ', width - length);
       return s;
-
     }
     /// <summary>
     /// Category items are fetched one request at a time and cached by category id before

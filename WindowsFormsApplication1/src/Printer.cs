@@ -576,7 +576,6 @@ namespace WindowsFormsApplication1
             int dashes = (int)(m_width / ((int)f.Size * m_charBei)) - 1;
             StringBuilder sb = new StringBuilder();
             for (int i = 0; i < dashes; i++)
-
             {
                 sb.Append('-');
             }

@@ -12,7 +12,6 @@ namespace WindowsFormsApplication1
     {
         private Form1 m_parent;
 
-
         /// <summary>
         /// Paper widths offered for every station. The test prints turn the chosen text into an int
         /// with Convert.ToInt32.
